@@ -40,4 +40,19 @@ namespace VidGrab
 
     public delegate void OnThirdPartyFilterConnected2EventHandler(object sender,
         TOnThirdPartyFilterConnected2EventArgs e);
+
+    public class TOnVideoMouseUpDownEventArgs : EventArgs
+    {
+        public IntPtr sender;
+        public Int32 button;
+        public Int32 x;
+        public Int32 y;
+    }
+
+    public class TOnVideoMouseMoveEventArgs : EventArgs
+    {
+        public IntPtr sender;
+        public Int32 x;
+        public Int32 y;
+    }
 }

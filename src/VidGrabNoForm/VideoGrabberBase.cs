@@ -1,5 +1,7 @@
 using System;
+using System.Threading;
 using System.Windows;
+using System.Windows.Threading;
 using System.Windows.Media.Effects;
 using System.Windows.Media.Animation;
 
@@ -22,6 +24,67 @@ namespace VidGrabNoForm
         private event OnVideoCompressionSettingsEventHandler OnVideoCompressionSettings_;
         private event EventHandler OnVideoDeviceSelected_;
         private event OnVideoFromBitmapsNextFrameNeededEventHandler OnVideoFromBitmapsNextFrameNeeded_;
+        private event EventHandler OnAudioDeviceSelected_;
+        private event OnAudioPeakEventHandler OnAudioPeak_;
+        private event OnAuthenticationNeededEventHandler OnAuthenticationNeeded_;
+        private event OnAVIDurationUpdatedEventHandler OnAVIDurationUpdated_;
+        private event EventHandler OnBacktimedFramesCountReached_;
+        private event OnBitmapsLoadingProgressEventHandler OnBitmapsLoadingProgress_;
+        private event OnClientConnectionEventHandler OnClientConnection_;
+        private event OnColorKeyChangeEventHandler OnColorKeyChange_;
+        private event OnCopyPreallocDataCompletedEventHandler OnCopyPreallocDataCompleted_;
+        private event OnCopyPreallocDataProgressEventHandler OnCopyPreallocDataProgress_;
+        private event OnCopyPreallocDataStartedEventHandler OnCopyPreallocDataStarted_;
+        private event OnCreatePreallocFileCompletedEventHandler OnCreatePreallocFileCompleted_;
+        private event OnCreatePreallocFileProgressEventHandler OnCreatePreallocFileProgress_;
+        private event OnCreatePreallocFileStartedEventHandler OnCreatePreallocFileStarted_;
+        private event EventHandler OnDblClick_;
+        private event OnDeviceArrivalOrRemovalEventHandler OnDeviceArrivalOrRemoval_;
+        private event EventHandler OnDeviceLost_;
+        private event EventHandler OnDeviceReconnected_;
+        private event EventHandler OnDeviceReconnecting_;
+        private event OnDirectNetworkStreamingHostUrlEventHandler OnDirectNetworkStreamingHostUrl_;
+        private event EventHandler OnDiskFull_;
+        private event OnDVCommandCompletedEventHandler OnDVCommandCompleted_;
+        private event OnDVDiscontinuityEventHandler OnDVDiscontinuity_;
+        private event OnEnumerateWindowsEventHandler OnEnumerateWindows_;
+        private event OnFilterSelectedEventHandler OnFilterSelected_;
+        private event EventHandler OnFirstFrameReceived_;
+        private event OnFrameBitmapEventHandler OnFrameBitmap_;
+        private event OnFrameCaptureCompletedEventHandler OnFrameCaptureCompleted_;
+        private event OnFrameOverlayUsingDCEventHandler OnFrameOverlayUsingDC_;
+        private event OnFrameOverlayUsingDIBEventHandler OnFrameOverlayUsingDIB_;
+        private event OnFrameProgressEventHandler OnFrameProgress_;
+        private event OnFrameProgress2EventHandler OnFrameProgress2_;
+        private event EventHandler OnGraphBuilt_;
+        private event EventHandler OnInactive_;
+        private event EventHandler OnLastCommandCompleted_;
+        private event OnLogEventHandler OnLog_;
+        private event OnMotionDetectedEventHandler OnMotionDetected_;
+        private event OnMotionNotDetectedEventHandler OnMotionNotDetected_;
+        private event OnMouseEnterEventHandler OnMouseEnter_;
+        private event OnMouseLeaveEventHandler OnMouseLeave_;
+        private event OnMouseWheelEventHandler OnMouseWheel_;
+        private event EventHandler OnNoVideoDevices_;
+        private event OnPlayerBufferingDataEventHandler OnPlayerBufferingData_;
+        private event EventHandler OnPlayerEndOfPlaylist_;
+        private event EventHandler OnPlayerEndOfStream_;
+        private event EventHandler OnPlayerOpened_;
+        private event OnPlayerStateChangedEventHandler OnPlayerStateChanged_;
+        private event OnPlayerUpdateTrackbarPositionEventHandler OnPlayerUpdateTrackbarPosition_;
+        private event EventHandler OnPreviewStarted_;
+        private event OnRawAudioSampleEventHandler OnRawAudioSample_;
+        private event OnRawVideoSampleEventHandler OnRawVideoSample_;
+        private event OnRecordingCompletedEventHandler OnRecordingCompleted_;
+        private event EventHandler OnRecordingPaused_;
+        private event EventHandler OnRecordingReadyToStart_;
+        private event OnRecordingStartedEventHandler OnRecordingStarted_;
+        private event OnReencodingCompletedEventHandler OnReencodingCompleted_;
+        private event OnReencodingProgressEventHandler OnReencodingProgress_;
+        private event OnReencodingStartedEventHandler OnReencodingStarted_;
+        private event EventHandler OnReinitializing_;
+        private event OnResizeVideoEventHandler OnResizeVideo_;
+        private event OnTextOverlayScrollingCompletedEventHandler OnTextOverlayScrollingCompleted_;
 
 
         /// <summary>
@@ -880,5 +943,78 @@ namespace VidGrabNoForm
             }
         }
         #endregion Events
+
+        #region Life cycle
+
+        private static zReserved.zReserved1 m_NativeLoader;
+        private IntPtr m_VideoGrabber;
+        private ThrInfo m_ThrInfo;
+        private ThrInfo m_GrabberThrInfo;
+        private Thread m_GrabberThread;
+
+        public VideoGrabberBase(bool VgThreaded)
+        {
+            // Reading the dispatcher on the creating thread gives this object its Dispatcher.
+            m_ThrInfo = new ThrInfo();
+            // The loader extracts and checks the native library before the first native call.
+            if (m_NativeLoader == null)
+            {
+                m_NativeLoader = new zReserved.zReserved1();
+            }
+            if (VgThreaded)
+            {
+                // The grabber lives on a thread of its own that runs its dispatcher loop; the
+                // constructor returns once the native grabber exists.
+                ManualResetEvent created = new ManualResetEvent(false);
+                m_GrabberThread = new Thread(() =>
+                {
+                    m_GrabberThrInfo = new ThrInfo();
+                    m_VideoGrabber = _CreateVideoGrabber();
+                    created.Set();
+                    Dispatcher.Run();
+                });
+                m_GrabberThread.IsBackground = true;
+                m_GrabberThread.Start();
+                created.WaitOne();
+            }
+            else
+            {
+                m_VideoGrabber = _CreateVideoGrabber();
+            }
+        }
+
+        protected void SetCallbackSender(IntPtr Sender)
+        {
+            _SetCallbackSender(m_VideoGrabber, Sender);
+        }
+
+        public void Dispose()
+        {
+            // The native grabber is destroyed once, on the thread that created it.
+            if (m_VideoGrabber == IntPtr.Zero)
+            {
+                return;
+            }
+            if (m_GrabberThread != null)
+            {
+                m_GrabberThrInfo.CurDis.Invoke(DispatcherPriority.Normal, new DoAction(() =>
+                {
+                    _DestroyVideoGrabber(m_VideoGrabber);
+                }));
+                // The loop ends when its shutdown is started from its own thread.
+                m_GrabberThrInfo.CurDis.BeginInvoke(DispatcherPriority.Normal, new DoAction(() =>
+                {
+                    Dispatcher.CurrentDispatcher.InvokeShutdown();
+                }));
+                m_GrabberThread.Join();
+            }
+            else
+            {
+                _DestroyVideoGrabber(m_VideoGrabber);
+            }
+            m_VideoGrabber = IntPtr.Zero;
+        }
+
+        #endregion Life cycle
     }
 }

@@ -16,9 +16,9 @@ namespace VidGrabNoForm
             // native code still holds a pointer to it.
             add
             {
-                // The native sink is set up only while _OnLastCommandCompleted is null; when it is
+                // The native sink is set up only while OnLastCommandCompleted_ is null; when it is
                 // not null, this add does nothing.
-                if (_OnLastCommandCompleted == null)
+                if (OnLastCommandCompleted_ == null)
                 {
                     // The handler goes on the internal event first, so a native notification
                     // arriving right after the sink is set already finds a subscriber.
@@ -47,9 +47,9 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern as OnLastCommandCompleted: the native sink is set only while _OnLog
+                // Same pattern as OnLastCommandCompleted: the native sink is set only while OnLog_
                 // is null.
-                if (_OnLog == null)
+                if (OnLog_ == null)
                 {
                     OnLog_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnLogCb == null)
@@ -72,9 +72,9 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same add/remove pattern as above; the sink is set only while _OnMotionDetected
+                // Same add/remove pattern as above; the sink is set only while OnMotionDetected_
                 // is null.
-                if (_OnMotionDetected == null)
+                if (OnMotionDetected_ == null)
                 {
                     OnMotionDetected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnMotionDetectedCb == null)
@@ -94,8 +94,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnMotionNotDetected is null.
-                if (_OnMotionNotDetected == null)
+                // Same pattern; the sink is set only while OnMotionNotDetected_ is null.
+                if (OnMotionNotDetected_ == null)
                 {
                     OnMotionNotDetected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnMotionNotDetectedCb == null)
@@ -115,8 +115,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnMouseEnter is null.
-                if (_OnMouseEnter == null)
+                // Same pattern; the sink is set only while OnMouseEnter_ is null.
+                if (OnMouseEnter_ == null)
                 {
                     OnMouseEnter_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnMouseEnterCb == null)
@@ -136,8 +136,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnMouseLeave is null.
-                if (_OnMouseLeave == null)
+                // Same pattern; the sink is set only while OnMouseLeave_ is null.
+                if (OnMouseLeave_ == null)
                 {
                     OnMouseLeave_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnMouseLeaveCb == null)
@@ -157,8 +157,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnMouseWheel is null.
-                if (_OnMouseWheel == null)
+                // Same pattern; the sink is set only while OnMouseWheel_ is null.
+                if (OnMouseWheel_ == null)
                 {
                     OnMouseWheel_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnMouseWheelCb == null)
@@ -178,8 +178,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnNoVideoDevices is null.
-                if (_OnNoVideoDevices == null)
+                // Same pattern; the sink is set only while OnNoVideoDevices_ is null.
+                if (OnNoVideoDevices_ == null)
                 {
                     OnNoVideoDevices_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnNoVideoDevicesCb == null)
@@ -199,8 +199,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnPlayerBufferingData is null.
-                if (_OnPlayerBufferingData == null)
+                // Same pattern; the sink is set only while OnPlayerBufferingData_ is null.
+                if (OnPlayerBufferingData_ == null)
                 {
                     OnPlayerBufferingData_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerBufferingDataCb == null)
@@ -220,8 +220,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnPlayerEndOfPlaylist is null.
-                if (_OnPlayerEndOfPlaylist == null)
+                // Same pattern; the sink is set only while OnPlayerEndOfPlaylist_ is null.
+                if (OnPlayerEndOfPlaylist_ == null)
                 {
                     OnPlayerEndOfPlaylist_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerEndOfPlaylistCb == null)
@@ -241,8 +241,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnPlayerEndOfStream is null.
-                if (_OnPlayerEndOfStream == null)
+                // Same pattern; the sink is set only while OnPlayerEndOfStream_ is null.
+                if (OnPlayerEndOfStream_ == null)
                 {
                     OnPlayerEndOfStream_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerEndOfStreamCb == null)
@@ -262,8 +262,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnPlayerOpened is null.
-                if (_OnPlayerOpened == null)
+                // Same pattern; the sink is set only while OnPlayerOpened_ is null.
+                if (OnPlayerOpened_ == null)
                 {
                     OnPlayerOpened_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerOpenedCb == null)
@@ -283,8 +283,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnPlayerStateChanged is null.
-                if (_OnPlayerStateChanged == null)
+                // Same pattern; the sink is set only while OnPlayerStateChanged_ is null.
+                if (OnPlayerStateChanged_ == null)
                 {
                     OnPlayerStateChanged_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerStateChangedCb == null)
@@ -304,9 +304,9 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnPlayerUpdateTrackbarPosition is
+                // Same pattern; the sink is set only while OnPlayerUpdateTrackbarPosition_ is
                 // null.
-                if (_OnPlayerUpdateTrackbarPosition == null)
+                if (OnPlayerUpdateTrackbarPosition_ == null)
                 {
                     OnPlayerUpdateTrackbarPosition_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerUpdateTrackbarPositionCb == null)
@@ -326,8 +326,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnPreviewStarted is null.
-                if (_OnPreviewStarted == null)
+                // Same pattern; the sink is set only while OnPreviewStarted_ is null.
+                if (OnPreviewStarted_ == null)
                 {
                     OnPreviewStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPreviewStartedCb == null)
@@ -347,8 +347,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnRawAudioSample is null.
-                if (_OnRawAudioSample == null)
+                // Same pattern; the sink is set only while OnRawAudioSample_ is null.
+                if (OnRawAudioSample_ == null)
                 {
                     OnRawAudioSample_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRawAudioSampleCb == null)
@@ -368,8 +368,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnRawVideoSample is null.
-                if (_OnRawVideoSample == null)
+                // Same pattern; the sink is set only while OnRawVideoSample_ is null.
+                if (OnRawVideoSample_ == null)
                 {
                     OnRawVideoSample_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRawVideoSampleCb == null)
@@ -389,8 +389,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnRecordingCompleted is null.
-                if (_OnRecordingCompleted == null)
+                // Same pattern; the sink is set only while OnRecordingCompleted_ is null.
+                if (OnRecordingCompleted_ == null)
                 {
                     OnRecordingCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRecordingCompletedCb == null)
@@ -410,8 +410,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnRecordingPaused is null.
-                if (_OnRecordingPaused == null)
+                // Same pattern; the sink is set only while OnRecordingPaused_ is null.
+                if (OnRecordingPaused_ == null)
                 {
                     OnRecordingPaused_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRecordingPausedCb == null)
@@ -431,8 +431,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnRecordingReadyToStart is null.
-                if (_OnRecordingReadyToStart == null)
+                // Same pattern; the sink is set only while OnRecordingReadyToStart_ is null.
+                if (OnRecordingReadyToStart_ == null)
                 {
                     OnRecordingReadyToStart_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRecordingReadyToStartCb == null)
@@ -452,8 +452,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnRecordingStarted is null.
-                if (_OnRecordingStarted == null)
+                // Same pattern; the sink is set only while OnRecordingStarted_ is null.
+                if (OnRecordingStarted_ == null)
                 {
                     OnRecordingStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRecordingStartedCb == null)
@@ -473,8 +473,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnReencodingCompleted is null.
-                if (_OnReencodingCompleted == null)
+                // Same pattern; the sink is set only while OnReencodingCompleted_ is null.
+                if (OnReencodingCompleted_ == null)
                 {
                     OnReencodingCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnReencodingCompletedCb == null)
@@ -494,8 +494,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnReencodingProgress is null.
-                if (_OnReencodingProgress == null)
+                // Same pattern; the sink is set only while OnReencodingProgress_ is null.
+                if (OnReencodingProgress_ == null)
                 {
                     OnReencodingProgress_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnReencodingProgressCb == null)
@@ -515,8 +515,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnReencodingStarted is null.
-                if (_OnReencodingStarted == null)
+                // Same pattern; the sink is set only while OnReencodingStarted_ is null.
+                if (OnReencodingStarted_ == null)
                 {
                     OnReencodingStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnReencodingStartedCb == null)
@@ -536,8 +536,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnReinitializing is null.
-                if (_OnReinitializing == null)
+                // Same pattern; the sink is set only while OnReinitializing_ is null.
+                if (OnReinitializing_ == null)
                 {
                     OnReinitializing_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnReinitializingCb == null)
@@ -557,8 +557,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnResizeVideo is null.
-                if (_OnResizeVideo == null)
+                // Same pattern; the sink is set only while OnResizeVideo_ is null.
+                if (OnResizeVideo_ == null)
                 {
                     OnResizeVideo_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnResizeVideoCb == null)
@@ -578,9 +578,9 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnTextOverlayScrollingCompleted is
+                // Same pattern; the sink is set only while OnTextOverlayScrollingCompleted_ is
                 // null.
-                if (_OnTextOverlayScrollingCompleted == null)
+                if (OnTextOverlayScrollingCompleted_ == null)
                 {
                     OnTextOverlayScrollingCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnTextOverlayScrollingCompletedCb == null)
@@ -600,8 +600,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnThirdPartyFilterConnected is null.
-                if (_OnThirdPartyFilterConnected == null)
+                // Same pattern; the sink is set only while OnThirdPartyFilterConnected_ is null.
+                if (OnThirdPartyFilterConnected_ == null)
                 {
                     OnThirdPartyFilterConnected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnThirdPartyFilterConnectedCb == null)
@@ -621,8 +621,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnThirdPartyFilterConnected2 is null.
-                if (_OnThirdPartyFilterConnected2 == null)
+                // Same pattern; the sink is set only while OnThirdPartyFilterConnected2_ is null.
+                if (OnThirdPartyFilterConnected2_ == null)
                 {
                     OnThirdPartyFilterConnected2_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnThirdPartyFilterConnected2Cb == null)
@@ -642,8 +642,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnThreadSync is null.
-                if (_OnThreadSync == null)
+                // Same pattern; the sink is set only while OnThreadSync_ is null.
+                if (OnThreadSync_ == null)
                 {
                     OnThreadSync_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnThreadSyncCb == null)
@@ -663,8 +663,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnTVChannelScanCompleted is null.
-                if (_OnTVChannelScanCompleted == null)
+                // Same pattern; the sink is set only while OnTVChannelScanCompleted_ is null.
+                if (OnTVChannelScanCompleted_ == null)
                 {
                     OnTVChannelScanCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnTVChannelScanCompletedCb == null)
@@ -684,8 +684,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnTVChannelScanStarted is null.
-                if (_OnTVChannelScanStarted == null)
+                // Same pattern; the sink is set only while OnTVChannelScanStarted_ is null.
+                if (OnTVChannelScanStarted_ == null)
                 {
                     OnTVChannelScanStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnTVChannelScanStartedCb == null)
@@ -705,8 +705,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnTVChannelSelected is null.
-                if (_OnTVChannelSelected == null)
+                // Same pattern; the sink is set only while OnTVChannelSelected_ is null.
+                if (OnTVChannelSelected_ == null)
                 {
                     OnTVChannelSelected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnTVChannelSelectedCb == null)
@@ -726,8 +726,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnVideoCompressionSettings is null.
-                if (_OnVideoCompressionSettings == null)
+                // Same pattern; the sink is set only while OnVideoCompressionSettings_ is null.
+                if (OnVideoCompressionSettings_ == null)
                 {
                     OnVideoCompressionSettings_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnVideoCompressionSettingsCb == null)
@@ -747,8 +747,8 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnVideoDeviceSelected is null.
-                if (_OnVideoDeviceSelected == null)
+                // Same pattern; the sink is set only while OnVideoDeviceSelected_ is null.
+                if (OnVideoDeviceSelected_ == null)
                 {
                     OnVideoDeviceSelected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnVideoDeviceSelectedCb == null)
@@ -768,9 +768,9 @@ namespace VidGrabNoForm
         {
             add
             {
-                // Same pattern; the sink is set only while _OnVideoFromBitmapsNextFrameNeeded is
+                // Same pattern; the sink is set only while OnVideoFromBitmapsNextFrameNeeded_ is
                 // null.
-                if (_OnVideoFromBitmapsNextFrameNeeded == null)
+                if (OnVideoFromBitmapsNextFrameNeeded_ == null)
                 {
                     OnVideoFromBitmapsNextFrameNeeded_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnVideoFromBitmapsNextFrameNeededCb == null)
@@ -794,7 +794,7 @@ namespace VidGrabNoForm
         {
             // Called from native code, possibly on a native thread. With no subscriber it returns
             // at once and builds no arguments.
-            if (_OnAudioDeviceSelected != null)
+            if (OnAudioDeviceSelected_ != null)
             {
                 EventArgs evt = new EventArgs();
                 // A call from another thread is marshalled to the object's Dispatcher thread; a
@@ -806,12 +806,12 @@ namespace VidGrabNoForm
                     // Every callback below relies on this.
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnAudioDeviceSelected(this, evt);
+                        OnAudioDeviceSelected_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnAudioDeviceSelected(this, evt);
+                    OnAudioDeviceSelected_(this, evt);
                 }
             }
         }
@@ -819,7 +819,7 @@ namespace VidGrabNoForm
         // OnAudioPeakCb
         private void OnAudioPeakCb(IntPtr Object, IntPtr Sender, double Left_Percent, double Left_DB, double Right_Percent, double Right_DB)
         {
-            if (_OnAudioPeak != null)
+            if (OnAudioPeak_ != null)
             {
                 // Each value is copied into the args before dispatch; the lambda captures evt, so
                 // the handlers see these values on the Dispatcher thread.
@@ -833,12 +833,12 @@ namespace VidGrabNoForm
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnAudioPeak(this, evt);
+                        OnAudioPeak_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnAudioPeak(this, evt);
+                    OnAudioPeak_(this, evt);
                 }
             }
         }
@@ -848,7 +848,7 @@ namespace VidGrabNoForm
         {
             // Username and Password are ref parameters. Handlers may set credentials on evt, and
             // those credentials are passed back to the native caller.
-            if (_OnAuthenticationNeeded != null)
+            if (OnAuthenticationNeeded_ != null)
             {
                 TOnAuthenticationNeededEventArgs evt = new TOnAuthenticationNeededEventArgs();
                 evt.sender = Sender;
@@ -863,12 +863,12 @@ namespace VidGrabNoForm
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnAuthenticationNeeded(this, evt);
+                        OnAuthenticationNeeded_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnAuthenticationNeeded(this, evt);
+                    OnAuthenticationNeeded_(this, evt);
                 }
                 // This runs only after every handler has returned. With no subscriber the whole
                 // block is skipped and the ref values reach the native side untouched.
@@ -882,7 +882,7 @@ namespace VidGrabNoForm
         {
             // FrameRate and Duration are ref parameters: handlers may change them on evt, and the
             // changed values are returned to the native caller.
-            if (_OnAVIDurationUpdated != null)
+            if (OnAVIDurationUpdated_ != null)
             {
                 TOnAVIDurationUpdatedEventArgs evt = new TOnAVIDurationUpdatedEventArgs();
                 evt.sender = Sender;
@@ -896,12 +896,12 @@ namespace VidGrabNoForm
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnAVIDurationUpdated(this, evt);
+                        OnAVIDurationUpdated_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnAVIDurationUpdated(this, evt);
+                    OnAVIDurationUpdated_(this, evt);
                 }
                 // Copied back only when there is a subscriber; otherwise the caller's FrameRate
                 // and Duration stay as they were.
@@ -915,19 +915,19 @@ namespace VidGrabNoForm
         {
             // Same dispatch pattern with empty EventArgs; nothing is returned to the native
             // caller.
-            if (_OnBacktimedFramesCountReached != null)
+            if (OnBacktimedFramesCountReached_ != null)
             {
                 EventArgs evt = new EventArgs();
                 if (!this.Dispatcher.CheckAccess())
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnBacktimedFramesCountReached(this, evt);
+                        OnBacktimedFramesCountReached_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnBacktimedFramesCountReached(this, evt);
+                    OnBacktimedFramesCountReached_(this, evt);
                 }
             }
         }
@@ -935,7 +935,7 @@ namespace VidGrabNoForm
         // OnBitmapsLoadingProgressCb
         private void OnBitmapsLoadingProgressCb(IntPtr Object, IntPtr Sender, Int32 Percent, Int64 Position, Int64 Duration, string Comment)
         {
-            if (_OnBitmapsLoadingProgress != null)
+            if (OnBitmapsLoadingProgress_ != null)
             {
                 // Progress values are passed through unchanged, so no range or scaling is applied
                 // here to Percent, Position or Duration.
@@ -949,12 +949,12 @@ namespace VidGrabNoForm
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnBitmapsLoadingProgress(this, evt);
+                        OnBitmapsLoadingProgress_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnBitmapsLoadingProgress(this, evt);
+                    OnBitmapsLoadingProgress_(this, evt);
                 }
             }
         }
@@ -962,7 +962,7 @@ namespace VidGrabNoForm
         // OnClientConnectionCb
         private void OnClientConnectionCb(IntPtr Object, IntPtr Sender, bool Connected, string ClientInfo)
         {
-            if (_OnClientConnection != null)
+            if (OnClientConnection_ != null)
             {
                 // Connected and ClientInfo are copied before dispatch; no change made by a handler
                 // goes back to the native caller.
@@ -974,12 +974,12 @@ namespace VidGrabNoForm
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnClientConnection(this, evt);
+                        OnClientConnection_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnClientConnection(this, evt);
+                    OnClientConnection_(this, evt);
                 }
             }
         }
@@ -987,7 +987,7 @@ namespace VidGrabNoForm
         // OnColorKeyChangeCb
         private void OnColorKeyChangeCb(IntPtr Object, IntPtr Sender, Int32 ColorKey)
         {
-            if (_OnColorKeyChange != null)
+            if (OnColorKeyChange_ != null)
             {
                 // ColorKey is forwarded as the raw Int32 the library supplied.
                 TOnColorKeyChangeEventArgs evt = new TOnColorKeyChangeEventArgs();
@@ -997,12 +997,12 @@ namespace VidGrabNoForm
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnColorKeyChange(this, evt);
+                        OnColorKeyChange_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnColorKeyChange(this, evt);
+                    OnColorKeyChange_(this, evt);
                 }
             }
         }
@@ -1010,7 +1010,7 @@ namespace VidGrabNoForm
         // OnCopyPreallocDataCompletedCb
         private void OnCopyPreallocDataCompletedCb(IntPtr Object, IntPtr Sender, string SourceFile, string DestFile, bool Success)
         {
-            if (_OnCopyPreallocDataCompleted != null)
+            if (OnCopyPreallocDataCompleted_ != null)
             {
                 // Success is passed through as reported by the library; the file names are not
                 // checked here.
@@ -1023,12 +1023,12 @@ namespace VidGrabNoForm
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnCopyPreallocDataCompleted(this, evt);
+                        OnCopyPreallocDataCompleted_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnCopyPreallocDataCompleted(this, evt);
+                    OnCopyPreallocDataCompleted_(this, evt);
                 }
             }
         }
@@ -1036,7 +1036,7 @@ namespace VidGrabNoForm
         // OnCopyPreallocDataProgressCb
         private void OnCopyPreallocDataProgressCb(IntPtr Object, IntPtr Sender, Int32 Percent, Int64 Position, Int64 Duration)
         {
-            if (_OnCopyPreallocDataProgress != null)
+            if (OnCopyPreallocDataProgress_ != null)
             {
                 // The same args type as the prealloc-file progress callback; the two events differ
                 // only in which handler field is raised.
@@ -1049,12 +1049,12 @@ namespace VidGrabNoForm
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnCopyPreallocDataProgress(this, evt);
+                        OnCopyPreallocDataProgress_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnCopyPreallocDataProgress(this, evt);
+                    OnCopyPreallocDataProgress_(this, evt);
                 }
             }
         }
@@ -1062,7 +1062,7 @@ namespace VidGrabNoForm
         // OnCopyPreallocDataStartedCb
         private void OnCopyPreallocDataStartedCb(IntPtr Object, IntPtr Sender, string SourceFile, string DestFile)
         {
-            if (_OnCopyPreallocDataStarted != null)
+            if (OnCopyPreallocDataStarted_ != null)
             {
                 // The source and destination names are passed to the handlers exactly as received.
                 TOnSourceFileToDestFileStartedEventArgs evt = new TOnSourceFileToDestFileStartedEventArgs();
@@ -1073,12 +1073,12 @@ namespace VidGrabNoForm
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnCopyPreallocDataStarted(this, evt);
+                        OnCopyPreallocDataStarted_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnCopyPreallocDataStarted(this, evt);
+                    OnCopyPreallocDataStarted_(this, evt);
                 }
             }
         }
@@ -1086,7 +1086,7 @@ namespace VidGrabNoForm
         // OnCreatePreallocFileCompletedCb
         private void OnCreatePreallocFileCompletedCb(IntPtr Object, IntPtr Sender, string FileName, bool Success)
         {
-            if (_OnCreatePreallocFileCompleted != null)
+            if (OnCreatePreallocFileCompleted_ != null)
             {
                 // The file name and success flag are forwarded; no change made by a handler goes
                 // back.
@@ -1098,12 +1098,12 @@ namespace VidGrabNoForm
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnCreatePreallocFileCompleted(this, evt);
+                        OnCreatePreallocFileCompleted_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnCreatePreallocFileCompleted(this, evt);
+                    OnCreatePreallocFileCompleted_(this, evt);
                 }
             }
         }
@@ -1111,10 +1111,10 @@ namespace VidGrabNoForm
         // OnCreatePreallocFileProgressCb
         private void OnCreatePreallocFileProgressCb(IntPtr Object, IntPtr Sender, Int32 Percent, Int64 Position, Int64 Duration)
         {
-            if (_OnCreatePreallocFileProgress != null)
+            if (OnCreatePreallocFileProgress_ != null)
             {
                 // Same progress forwarding as OnCopyPreallocDataProgressCb, raised on
-                // _OnCreatePreallocFileProgress.
+                // OnCreatePreallocFileProgress_.
                 TOnProgressEventArgs evt = new TOnProgressEventArgs();
                 evt.sender = Sender;
                 evt.percent = Percent;
@@ -1124,12 +1124,1254 @@ namespace VidGrabNoForm
                 {
                     this.Dispatcher.Invoke(new DoAction(() =>
                     {
-                        _OnCreatePreallocFileProgress(this, evt);
+                        OnCreatePreallocFileProgress_(this, evt);
                     }));
                 }
                 else
                 {
-                    _OnCreatePreallocFileProgress(this, evt);
+                    OnCreatePreallocFileProgress_(this, evt);
+                }
+            }
+        }
+
+        // OnCreatePreallocFileStartedCb
+        private void OnCreatePreallocFileStartedCb(IntPtr Object, IntPtr Sender, string FileName)
+        {
+            if (OnCreatePreallocFileStarted_ != null)
+            {
+                TOnCreatePreallocatedFileStartedEventArgs evt = new TOnCreatePreallocatedFileStartedEventArgs();
+                evt.sender = Sender;
+                evt.fileName = FileName;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnCreatePreallocFileStarted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnCreatePreallocFileStarted_(this, evt);
+                }
+            }
+        }
+
+        // OnDblClickCb
+        private void OnDblClickCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnDblClick_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnDblClick_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnDblClick_(this, evt);
+                }
+            }
+        }
+
+        // OnDeviceArrivalOrRemovalCb
+        private void OnDeviceArrivalOrRemovalCb(IntPtr Object, IntPtr Sender, bool Arrival, string DeviceName)
+        {
+            if (OnDeviceArrivalOrRemoval_ != null)
+            {
+                TOnDeviceArrivalOrRemovalEventArgs evt = new TOnDeviceArrivalOrRemovalEventArgs();
+                evt.sender = Sender;
+                evt.arrival = Arrival;
+                evt.deviceName = DeviceName;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnDeviceArrivalOrRemoval_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnDeviceArrivalOrRemoval_(this, evt);
+                }
+            }
+        }
+
+        // OnDeviceLostCb
+        private void OnDeviceLostCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnDeviceLost_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnDeviceLost_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnDeviceLost_(this, evt);
+                }
+            }
+        }
+
+        // OnDeviceReconnectedCb
+        private void OnDeviceReconnectedCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnDeviceReconnected_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnDeviceReconnected_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnDeviceReconnected_(this, evt);
+                }
+            }
+        }
+
+        // OnDeviceReconnectingCb
+        private void OnDeviceReconnectingCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnDeviceReconnecting_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnDeviceReconnecting_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnDeviceReconnecting_(this, evt);
+                }
+            }
+        }
+
+        // OnDirectNetworkStreamingHostUrlCb
+        private void OnDirectNetworkStreamingHostUrlCb(IntPtr Object, IntPtr Sender, string HostUrl)
+        {
+            if (OnDirectNetworkStreamingHostUrl_ != null)
+            {
+                TOnDirectNetworkStreamingHostUrlEventArgs evt = new TOnDirectNetworkStreamingHostUrlEventArgs();
+                evt.sender = Sender;
+                evt.hostUrl = HostUrl;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnDirectNetworkStreamingHostUrl_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnDirectNetworkStreamingHostUrl_(this, evt);
+                }
+            }
+        }
+
+        // OnDiskFullCb
+        private void OnDiskFullCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnDiskFull_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnDiskFull_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnDiskFull_(this, evt);
+                }
+            }
+        }
+
+        // OnDVCommandCompletedCb
+        private void OnDVCommandCompletedCb(IntPtr Object, IntPtr Sender, Int32 Command)
+        {
+            if (OnDVCommandCompleted_ != null)
+            {
+                TOnDVCommandCompletedEventArgs evt = new TOnDVCommandCompletedEventArgs();
+                evt.sender = Sender;
+                evt.command = Command;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnDVCommandCompleted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnDVCommandCompleted_(this, evt);
+                }
+            }
+        }
+
+        // OnDVDiscontinuityCb
+        private void OnDVDiscontinuityCb(IntPtr Object, IntPtr Sender, Int64 FrameNumber)
+        {
+            if (OnDVDiscontinuity_ != null)
+            {
+                TOnDVDiscontinuityEventArgs evt = new TOnDVDiscontinuityEventArgs();
+                evt.sender = Sender;
+                evt.frameNumber = FrameNumber;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnDVDiscontinuity_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnDVDiscontinuity_(this, evt);
+                }
+            }
+        }
+
+        // OnEnumerateWindowsCb
+        private void OnEnumerateWindowsCb(IntPtr Object, IntPtr Sender, IntPtr WindowHandle, string WindowText)
+        {
+            if (OnEnumerateWindows_ != null)
+            {
+                TOnEnumerateWindowsEventArgs evt = new TOnEnumerateWindowsEventArgs();
+                evt.sender = Sender;
+                evt.windowHandle = WindowHandle;
+                evt.windowText = WindowText;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnEnumerateWindows_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnEnumerateWindows_(this, evt);
+                }
+            }
+        }
+
+        // OnFilterSelectedCb
+        private void OnFilterSelectedCb(IntPtr Object, IntPtr Sender, string FilterName)
+        {
+            if (OnFilterSelected_ != null)
+            {
+                TOnFilterSelectedEventArgs evt = new TOnFilterSelectedEventArgs();
+                evt.sender = Sender;
+                evt.filterName = FilterName;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnFilterSelected_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnFilterSelected_(this, evt);
+                }
+            }
+        }
+
+        // OnFirstFrameReceivedCb
+        private void OnFirstFrameReceivedCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnFirstFrameReceived_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnFirstFrameReceived_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnFirstFrameReceived_(this, evt);
+                }
+            }
+        }
+
+        // OnFrameBitmapCb
+        private void OnFrameBitmapCb(IntPtr Object, IntPtr Sender, IntPtr FrameInfo, IntPtr BitmapInfo)
+        {
+            if (OnFrameBitmap_ != null)
+            {
+                TOnFrameBitmapEventArgs evt = new TOnFrameBitmapEventArgs();
+                evt.sender = Sender;
+                evt.frameInfo = FrameInfo;
+                evt.bitmapInfo = BitmapInfo;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnFrameBitmap_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnFrameBitmap_(this, evt);
+                }
+            }
+        }
+
+        // OnFrameCaptureCompletedCb
+        private void OnFrameCaptureCompletedCb(IntPtr Object, IntPtr Sender, IntPtr FrameBitmap, string FileName, bool Success)
+        {
+            if (OnFrameCaptureCompleted_ != null)
+            {
+                TOnFrameCaptureCompletedEventArgs evt = new TOnFrameCaptureCompletedEventArgs();
+                evt.sender = Sender;
+                evt.frameBitmap = FrameBitmap;
+                evt.fileName = FileName;
+                evt.success = Success;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnFrameCaptureCompleted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnFrameCaptureCompleted_(this, evt);
+                }
+            }
+        }
+
+        // OnFrameOverlayUsingDCCb
+        private void OnFrameOverlayUsingDCCb(IntPtr Object, IntPtr Sender, IntPtr Dc, Int32 FrameWidth, Int32 FrameHeight)
+        {
+            if (OnFrameOverlayUsingDC_ != null)
+            {
+                TOnFrameOverlayUsingDCEventArgs evt = new TOnFrameOverlayUsingDCEventArgs();
+                evt.sender = Sender;
+                evt.dc = Dc;
+                evt.frameWidth = FrameWidth;
+                evt.frameHeight = FrameHeight;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnFrameOverlayUsingDC_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnFrameOverlayUsingDC_(this, evt);
+                }
+            }
+        }
+
+        // OnFrameOverlayUsingDIBCb
+        private void OnFrameOverlayUsingDIBCb(IntPtr Object, IntPtr Sender, IntPtr Dib, Int32 FrameWidth, Int32 FrameHeight)
+        {
+            if (OnFrameOverlayUsingDIB_ != null)
+            {
+                TOnFrameOverlayUsingDIBEventArgs evt = new TOnFrameOverlayUsingDIBEventArgs();
+                evt.sender = Sender;
+                evt.dib = Dib;
+                evt.frameWidth = FrameWidth;
+                evt.frameHeight = FrameHeight;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnFrameOverlayUsingDIB_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnFrameOverlayUsingDIB_(this, evt);
+                }
+            }
+        }
+
+        // OnFrameProgressCb
+        private void OnFrameProgressCb(IntPtr Object, IntPtr Sender, Int64 FrameNumber, Int64 FrameTime)
+        {
+            if (OnFrameProgress_ != null)
+            {
+                TOnFrameProgressEventArgs evt = new TOnFrameProgressEventArgs();
+                evt.sender = Sender;
+                evt.frameNumber = FrameNumber;
+                evt.frameTime = FrameTime;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnFrameProgress_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnFrameProgress_(this, evt);
+                }
+            }
+        }
+
+        // OnFrameProgress2Cb
+        private void OnFrameProgress2Cb(IntPtr Object, IntPtr Sender, IntPtr FrameInfo)
+        {
+            if (OnFrameProgress2_ != null)
+            {
+                TOnFrameProgress2EventArgs evt = new TOnFrameProgress2EventArgs();
+                evt.sender = Sender;
+                evt.frameInfo = FrameInfo;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnFrameProgress2_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnFrameProgress2_(this, evt);
+                }
+            }
+        }
+
+        // OnGraphBuiltCb
+        private void OnGraphBuiltCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnGraphBuilt_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnGraphBuilt_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnGraphBuilt_(this, evt);
+                }
+            }
+        }
+
+        // OnInactiveCb
+        private void OnInactiveCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnInactive_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnInactive_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnInactive_(this, evt);
+                }
+            }
+        }
+
+        // OnLastCommandCompletedCb
+        private void OnLastCommandCompletedCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnLastCommandCompleted_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnLastCommandCompleted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnLastCommandCompleted_(this, evt);
+                }
+            }
+        }
+
+        // OnLogCb
+        private void OnLogCb(IntPtr Object, IntPtr Sender, string Severity, string Message)
+        {
+            if (OnLog_ != null)
+            {
+                TOnLogEventArgs evt = new TOnLogEventArgs();
+                evt.sender = Sender;
+                evt.severity = Severity;
+                evt.message = Message;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnLog_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnLog_(this, evt);
+                }
+            }
+        }
+
+        // OnMotionDetectedCb
+        private void OnMotionDetectedCb(IntPtr Object, IntPtr Sender, double GlobalLevel)
+        {
+            if (OnMotionDetected_ != null)
+            {
+                TOnMotionEventArgs evt = new TOnMotionEventArgs();
+                evt.sender = Sender;
+                evt.globalLevel = GlobalLevel;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnMotionDetected_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnMotionDetected_(this, evt);
+                }
+            }
+        }
+
+        // OnMotionNotDetectedCb
+        private void OnMotionNotDetectedCb(IntPtr Object, IntPtr Sender, double GlobalLevel)
+        {
+            if (OnMotionNotDetected_ != null)
+            {
+                TOnMotionEventArgs evt = new TOnMotionEventArgs();
+                evt.sender = Sender;
+                evt.globalLevel = GlobalLevel;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnMotionNotDetected_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnMotionNotDetected_(this, evt);
+                }
+            }
+        }
+
+        // OnMouseEnterCb
+        private void OnMouseEnterCb(IntPtr Object, IntPtr Sender, Int32 X, Int32 Y)
+        {
+            if (OnMouseEnter_ != null)
+            {
+                TOnVideoMouseMoveEventArgs evt = new TOnVideoMouseMoveEventArgs();
+                evt.sender = Sender;
+                evt.x = X;
+                evt.y = Y;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnMouseEnter_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnMouseEnter_(this, evt);
+                }
+            }
+        }
+
+        // OnMouseLeaveCb
+        private void OnMouseLeaveCb(IntPtr Object, IntPtr Sender, Int32 X, Int32 Y)
+        {
+            if (OnMouseLeave_ != null)
+            {
+                TOnVideoMouseMoveEventArgs evt = new TOnVideoMouseMoveEventArgs();
+                evt.sender = Sender;
+                evt.x = X;
+                evt.y = Y;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnMouseLeave_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnMouseLeave_(this, evt);
+                }
+            }
+        }
+
+        // OnMouseWheelCb
+        private void OnMouseWheelCb(IntPtr Object, IntPtr Sender, Int32 WheelDelta)
+        {
+            if (OnMouseWheel_ != null)
+            {
+                TOnMouseWheelEventArgs evt = new TOnMouseWheelEventArgs();
+                evt.sender = Sender;
+                evt.wheelDelta = WheelDelta;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnMouseWheel_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnMouseWheel_(this, evt);
+                }
+            }
+        }
+
+        // OnNoVideoDevicesCb
+        private void OnNoVideoDevicesCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnNoVideoDevices_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnNoVideoDevices_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnNoVideoDevices_(this, evt);
+                }
+            }
+        }
+
+        // OnPlayerBufferingDataCb
+        private void OnPlayerBufferingDataCb(IntPtr Object, IntPtr Sender, Int32 Percent)
+        {
+            if (OnPlayerBufferingData_ != null)
+            {
+                TOnPlayerBufferingDataEventArgs evt = new TOnPlayerBufferingDataEventArgs();
+                evt.sender = Sender;
+                evt.percent = Percent;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnPlayerBufferingData_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnPlayerBufferingData_(this, evt);
+                }
+            }
+        }
+
+        // OnPlayerEndOfPlaylistCb
+        private void OnPlayerEndOfPlaylistCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnPlayerEndOfPlaylist_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnPlayerEndOfPlaylist_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnPlayerEndOfPlaylist_(this, evt);
+                }
+            }
+        }
+
+        // OnPlayerEndOfStreamCb
+        private void OnPlayerEndOfStreamCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnPlayerEndOfStream_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnPlayerEndOfStream_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnPlayerEndOfStream_(this, evt);
+                }
+            }
+        }
+
+        // OnPlayerOpenedCb
+        private void OnPlayerOpenedCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnPlayerOpened_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnPlayerOpened_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnPlayerOpened_(this, evt);
+                }
+            }
+        }
+
+        // OnPlayerStateChangedCb
+        private void OnPlayerStateChangedCb(IntPtr Object, IntPtr Sender, Int32 OldPlayerState, Int32 NewPlayerState)
+        {
+            if (OnPlayerStateChanged_ != null)
+            {
+                TOnPlayerStateChangedEventArgs evt = new TOnPlayerStateChangedEventArgs();
+                evt.sender = Sender;
+                evt.oldPlayerState = OldPlayerState;
+                evt.newPlayerState = NewPlayerState;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnPlayerStateChanged_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnPlayerStateChanged_(this, evt);
+                }
+            }
+        }
+
+        // OnPlayerUpdateTrackbarPositionCb
+        private void OnPlayerUpdateTrackbarPositionCb(IntPtr Object, IntPtr Sender, Int64 TrackbarPosition)
+        {
+            if (OnPlayerUpdateTrackbarPosition_ != null)
+            {
+                TOnPlayerUpdateTrackbarPositionEventArgs evt = new TOnPlayerUpdateTrackbarPositionEventArgs();
+                evt.sender = Sender;
+                evt.trackbarPosition = TrackbarPosition;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnPlayerUpdateTrackbarPosition_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnPlayerUpdateTrackbarPosition_(this, evt);
+                }
+            }
+        }
+
+        // OnPreviewStartedCb
+        private void OnPreviewStartedCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnPreviewStarted_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnPreviewStarted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnPreviewStarted_(this, evt);
+                }
+            }
+        }
+
+        // OnRawAudioSampleCb
+        private void OnRawAudioSampleCb(IntPtr Object, IntPtr Sender, IntPtr SampleBuffer, Int32 SampleBufferSize)
+        {
+            if (OnRawAudioSample_ != null)
+            {
+                TOnRawSampleEventArgs evt = new TOnRawSampleEventArgs();
+                evt.sender = Sender;
+                evt.sampleBuffer = SampleBuffer;
+                evt.sampleBufferSize = SampleBufferSize;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnRawAudioSample_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnRawAudioSample_(this, evt);
+                }
+            }
+        }
+
+        // OnRawVideoSampleCb
+        private void OnRawVideoSampleCb(IntPtr Object, IntPtr Sender, IntPtr SampleBuffer, Int32 SampleBufferSize)
+        {
+            if (OnRawVideoSample_ != null)
+            {
+                TOnRawSampleEventArgs evt = new TOnRawSampleEventArgs();
+                evt.sender = Sender;
+                evt.sampleBuffer = SampleBuffer;
+                evt.sampleBufferSize = SampleBufferSize;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnRawVideoSample_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnRawVideoSample_(this, evt);
+                }
+            }
+        }
+
+        // OnRecordingCompletedCb
+        private void OnRecordingCompletedCb(IntPtr Object, IntPtr Sender, string FileName, bool Success)
+        {
+            if (OnRecordingCompleted_ != null)
+            {
+                TOnRecordingCompletedEventArgs evt = new TOnRecordingCompletedEventArgs();
+                evt.sender = Sender;
+                evt.fileName = FileName;
+                evt.success = Success;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnRecordingCompleted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnRecordingCompleted_(this, evt);
+                }
+            }
+        }
+
+        // OnRecordingPausedCb
+        private void OnRecordingPausedCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnRecordingPaused_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnRecordingPaused_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnRecordingPaused_(this, evt);
+                }
+            }
+        }
+
+        // OnRecordingReadyToStartCb
+        private void OnRecordingReadyToStartCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnRecordingReadyToStart_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnRecordingReadyToStart_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnRecordingReadyToStart_(this, evt);
+                }
+            }
+        }
+
+        // OnRecordingStartedCb
+        private void OnRecordingStartedCb(IntPtr Object, IntPtr Sender, string FileName)
+        {
+            if (OnRecordingStarted_ != null)
+            {
+                TOnRecordingStartedEventArgs evt = new TOnRecordingStartedEventArgs();
+                evt.sender = Sender;
+                evt.fileName = FileName;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnRecordingStarted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnRecordingStarted_(this, evt);
+                }
+            }
+        }
+
+        // OnReencodingCompletedCb
+        private void OnReencodingCompletedCb(IntPtr Object, IntPtr Sender, string SourceFile, string DestFile, bool Success)
+        {
+            if (OnReencodingCompleted_ != null)
+            {
+                TOnSourceFileToDestFileCompletedEventArgs evt = new TOnSourceFileToDestFileCompletedEventArgs();
+                evt.sender = Sender;
+                evt.sourceFile = SourceFile;
+                evt.destFile = DestFile;
+                evt.success = Success;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnReencodingCompleted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnReencodingCompleted_(this, evt);
+                }
+            }
+        }
+
+        // OnReencodingProgressCb
+        private void OnReencodingProgressCb(IntPtr Object, IntPtr Sender, Int32 Percent, Int64 Position, Int64 Duration)
+        {
+            if (OnReencodingProgress_ != null)
+            {
+                TOnProgressEventArgs evt = new TOnProgressEventArgs();
+                evt.sender = Sender;
+                evt.percent = Percent;
+                evt.position = Position;
+                evt.duration = Duration;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnReencodingProgress_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnReencodingProgress_(this, evt);
+                }
+            }
+        }
+
+        // OnReencodingStartedCb
+        private void OnReencodingStartedCb(IntPtr Object, IntPtr Sender, string SourceFile, string DestFile)
+        {
+            if (OnReencodingStarted_ != null)
+            {
+                TOnSourceFileToDestFileStartedEventArgs evt = new TOnSourceFileToDestFileStartedEventArgs();
+                evt.sender = Sender;
+                evt.sourceFile = SourceFile;
+                evt.destFile = DestFile;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnReencodingStarted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnReencodingStarted_(this, evt);
+                }
+            }
+        }
+
+        // OnReinitializingCb
+        private void OnReinitializingCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnReinitializing_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnReinitializing_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnReinitializing_(this, evt);
+                }
+            }
+        }
+
+        // OnResizeVideoCb
+        private void OnResizeVideoCb(IntPtr Object, IntPtr Sender, Int32 SourceWidth, Int32 SourceHeight)
+        {
+            if (OnResizeVideo_ != null)
+            {
+                TOnResizeVideoEventArgs evt = new TOnResizeVideoEventArgs();
+                evt.sender = Sender;
+                evt.sourceWidth = SourceWidth;
+                evt.sourceHeight = SourceHeight;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnResizeVideo_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnResizeVideo_(this, evt);
+                }
+            }
+        }
+
+        // OnTextOverlayScrollingCompletedCb
+        private void OnTextOverlayScrollingCompletedCb(IntPtr Object, IntPtr Sender, Int32 TextOverlayIndex)
+        {
+            if (OnTextOverlayScrollingCompleted_ != null)
+            {
+                TOnTextOverlayScrollingCompletedEventArgs evt = new TOnTextOverlayScrollingCompletedEventArgs();
+                evt.sender = Sender;
+                evt.textOverlayIndex = TextOverlayIndex;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnTextOverlayScrollingCompleted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnTextOverlayScrollingCompleted_(this, evt);
+                }
+            }
+        }
+
+        // OnThirdPartyFilterConnectedCb
+        private void OnThirdPartyFilterConnectedCb(IntPtr Object, IntPtr Sender, string FilterName)
+        {
+            if (OnThirdPartyFilterConnected_ != null)
+            {
+                TOnThirdPartyFilterConnectedEventArgs evt = new TOnThirdPartyFilterConnectedEventArgs();
+                evt.sender = Sender;
+                evt.filterName = FilterName;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnThirdPartyFilterConnected_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnThirdPartyFilterConnected_(this, evt);
+                }
+            }
+        }
+
+        // OnThirdPartyFilterConnected2Cb
+        private void OnThirdPartyFilterConnected2Cb(IntPtr Object, IntPtr Sender, string FilterName, IntPtr Intf)
+        {
+            if (OnThirdPartyFilterConnected2_ != null)
+            {
+                TOnThirdPartyFilterConnected2EventArgs evt = new TOnThirdPartyFilterConnected2EventArgs();
+                evt.sender = Sender;
+                evt.filterName = FilterName;
+                evt.intf = Intf;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnThirdPartyFilterConnected2_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnThirdPartyFilterConnected2_(this, evt);
+                }
+            }
+        }
+
+        // OnThreadSyncCb
+        private void OnThreadSyncCb(IntPtr Object, IntPtr Sender, Int32 ThreadSyncPoint)
+        {
+            if (OnThreadSync_ != null)
+            {
+                TOnThreadSyncEventArgs evt = new TOnThreadSyncEventArgs();
+                evt.sender = Sender;
+                evt.threadSyncPoint = ThreadSyncPoint;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnThreadSync_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnThreadSync_(this, evt);
+                }
+            }
+        }
+
+        // OnTVChannelScanCompletedCb
+        private void OnTVChannelScanCompletedCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnTVChannelScanCompleted_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnTVChannelScanCompleted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnTVChannelScanCompleted_(this, evt);
+                }
+            }
+        }
+
+        // OnTVChannelScanStartedCb
+        private void OnTVChannelScanStartedCb(IntPtr Object, IntPtr Sender, Int32 MinChannel, Int32 MaxChannel)
+        {
+            if (OnTVChannelScanStarted_ != null)
+            {
+                TOnTVChannelScanStartedEventArgs evt = new TOnTVChannelScanStartedEventArgs();
+                evt.sender = Sender;
+                evt.minChannel = MinChannel;
+                evt.maxChannel = MaxChannel;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnTVChannelScanStarted_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnTVChannelScanStarted_(this, evt);
+                }
+            }
+        }
+
+        // OnTVChannelSelectedCb
+        private void OnTVChannelSelectedCb(IntPtr Object, IntPtr Sender, Int32 Channel)
+        {
+            if (OnTVChannelSelected_ != null)
+            {
+                TOnTVChannelSelectedEventArgs evt = new TOnTVChannelSelectedEventArgs();
+                evt.sender = Sender;
+                evt.channel = Channel;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnTVChannelSelected_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnTVChannelSelected_(this, evt);
+                }
+            }
+        }
+
+        // OnVideoCompressionSettingsCb
+        private void OnVideoCompressionSettingsCb(IntPtr Object, IntPtr Sender, Int32 KeyFrameRate, Int32 Quality)
+        {
+            if (OnVideoCompressionSettings_ != null)
+            {
+                TOnVideoCompressionSettingsEventArgs evt = new TOnVideoCompressionSettingsEventArgs();
+                evt.sender = Sender;
+                evt.keyFrameRate = KeyFrameRate;
+                evt.quality = Quality;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnVideoCompressionSettings_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnVideoCompressionSettings_(this, evt);
+                }
+            }
+        }
+
+        // OnVideoDeviceSelectedCb
+        private void OnVideoDeviceSelectedCb(IntPtr Object, IntPtr Sender)
+        {
+            if (OnVideoDeviceSelected_ != null)
+            {
+                EventArgs evt = new EventArgs();
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnVideoDeviceSelected_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnVideoDeviceSelected_(this, evt);
+                }
+            }
+        }
+
+        // OnVideoFromBitmapsNextFrameNeededCb
+        private void OnVideoFromBitmapsNextFrameNeededCb(IntPtr Object, IntPtr Sender, Int64 FrameNumber)
+        {
+            if (OnVideoFromBitmapsNextFrameNeeded_ != null)
+            {
+                TOnVideoFromBitmapsNextFrameNeededEventArgs evt = new TOnVideoFromBitmapsNextFrameNeededEventArgs();
+                evt.sender = Sender;
+                evt.frameNumber = FrameNumber;
+                if (!this.Dispatcher.CheckAccess())
+                {
+                    this.Dispatcher.Invoke(new DoAction(() =>
+                    {
+                        OnVideoFromBitmapsNextFrameNeeded_(this, evt);
+                    }));
+                }
+                else
+                {
+                    OnVideoFromBitmapsNextFrameNeeded_(this, evt);
                 }
             }
         }
