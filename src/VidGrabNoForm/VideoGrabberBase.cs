@@ -997,13 +997,11 @@ namespace VidGrabNoForm
             }
             if (m_GrabberThread != null)
             {
-                m_GrabberThrInfo.CurDis.Invoke(DispatcherPriority.Normal, new DoAction(() =>
-                {
-                    _DestroyVideoGrabber(m_VideoGrabber);
-                }));
-                // The loop ends when its shutdown is started from its own thread.
+                // The loop ends when its shutdown is started from its own thread; Join waits for
+                // the destroy and the end of the thread.
                 m_GrabberThrInfo.CurDis.BeginInvoke(DispatcherPriority.Normal, new DoAction(() =>
                 {
+                    _DestroyVideoGrabber(m_VideoGrabber);
                     Dispatcher.CurrentDispatcher.InvokeShutdown();
                 }));
                 m_GrabberThread.Join();
