@@ -1,5 +1,5 @@
 /*
- * Stand-in for the native capture library (TVideoGrabber), a capture device and engine that can't
+ * Stand-in for the native capture library, a capture device and engine that can't
  * be had here. It is no capture engine: it keeps, per grabber, the callback sender and the callback
  * registered for each event (NULL clears it), and plays the device's side through the Raise*
  * functions, which call the callback of the most recently created grabber still alive with the
