@@ -55,7 +55,6 @@ typedef struct Grabber {
 } Grabber;
 
 static Grabber *newest;
-static int grabber_count;
 static long created_on_thread, destroyed_on_thread;
 
 void *_CreateVideoGrabber(void)
@@ -63,7 +62,6 @@ void *_CreateVideoGrabber(void)
     Grabber *g = calloc(1, sizeof(Grabber));
     g->older = newest;
     newest = g;
-    grabber_count++;
     created_on_thread = syscall(SYS_gettid);
     return g;
 }
@@ -74,7 +72,6 @@ void _DestroyVideoGrabber(Grabber *g)
         if (*p == g) {
             *p = g->older;
             free(g);
-            grabber_count--;
             destroyed_on_thread = syscall(SYS_gettid);
             return;
         }
@@ -88,15 +85,22 @@ EVENTS(X)
 #undef X
 
 /* What the stand-in holds, for tests. */
-int StubGrabberCount(void) { return grabber_count; }
+int StubGrabberCount(void)
+{
+    int count = 0;
+    for (Grabber *g = newest; g; g = g->older) count++;
+    return count;
+}
+
 long StubCreatedOnThread(void) { return created_on_thread; }
 long StubDestroyedOnThread(void) { return destroyed_on_thread; }
 long StubCurrentThread(void) { return syscall(SYS_gettid); }
 
 int StubHasCallback(const char *event)
 {
+    if (!newest) return 0;
     for (int i = 0; i < EV_COUNT; i++)
-        if (newest && strcmp(event_names[i], event) == 0)
+        if (strcmp(event_names[i], event) == 0)
             return newest->callbacks[i] != NULL;
     return 0;
 }
