@@ -89,21 +89,21 @@ namespace VidGrabNoForm
 
         /// <summary>
         /// Every public event here follows one pattern. The add accessor stores the handler, then
-        /// hands a cached delegate to the native library. The remove accessor clears the native
-        /// registration, then drops the handler.
+        /// hands a cached delegate to the native library for the first handler. The remove accessor
+        /// clears the native registration for the last handler, then drops the handler.
         /// </summary>
         public event EventHandler OnAudioDeviceSelected
         {
             add
             {
                 // The native callback is registered only while the backing event goes from empty
-                // to non-empty. This keeps the native side from being set again while a handler is
-                // already present.
-                if (OnAudioDeviceSelected_ == null)
+                // to non-empty, when it holds this handler alone. This keeps the native side from
+                // being set again while a handler is already present.
+                // The handler is stored before native registration, so a callback fired during
+                // or right after _SetOnAudioDeviceSelected finds a handler to invoke.
+                OnAudioDeviceSelected_ += value;
+                if (OnAudioDeviceSelected_ == value)
                 {
-                    // The handler is stored before native registration, so a callback fired during
-                    // or right after _SetOnAudioDeviceSelected finds a handler to invoke.
-                    OnAudioDeviceSelected_ += value;
                     // The delegate lives in a field, so the garbage collector cannot reclaim it
                     // while native code still holds a pointer to it. A local delegate passed to
                     // native code could be collected and leave native code calling freed memory.
@@ -119,10 +119,14 @@ namespace VidGrabNoForm
 
             remove
             {
-                // Passing null clears the native registration. This happens before the managed
-                // handler is removed, so no native call arrives after the handler set has changed.
+                // Passing null clears the native registration when the last handler goes. This
+                // happens before the managed handler is removed, so no native call arrives after
+                // the handler set has changed.
                 // The cached delegate field is kept for reuse.
-                _SetOnAudioDeviceSelected(m_VideoGrabber, null);
+                if (OnAudioDeviceSelected_ == value)
+                {
+                    _SetOnAudioDeviceSelected(m_VideoGrabber, null);
+                }
                 OnAudioDeviceSelected_ -= value;
             }
         }
@@ -133,9 +137,9 @@ namespace VidGrabNoForm
             {
                 // Registration happens only on the first subscription, the same as for
                 // OnAudioDeviceSelected.
-                if (OnAudioPeak_ == null)
+                OnAudioPeak_ += value;
+                if (OnAudioPeak_ == value)
                 {
-                    OnAudioPeak_ += value;
                     if (m_OnAudioPeakCb == null)
                     {
                         // The cached delegate must stay referenced for as long as native code may
@@ -150,7 +154,10 @@ namespace VidGrabNoForm
             {
                 // The native side is unregistered before the handler is removed, so a pending peak
                 // callback does not race the change to the handler list.
-                _SetOnAudioPeak(m_VideoGrabber, null);
+                if (OnAudioPeak_ == value)
+                {
+                    _SetOnAudioPeak(m_VideoGrabber, null);
+                }
                 OnAudioPeak_ -= value;
             }
         }
@@ -160,9 +167,9 @@ namespace VidGrabNoForm
             add
             {
                 // Registration happens only when no handler is present yet.
-                if (OnAuthenticationNeeded_ == null)
+                OnAuthenticationNeeded_ += value;
+                if (OnAuthenticationNeeded_ == value)
                 {
-                    OnAuthenticationNeeded_ += value;
                     if (m_OnAuthenticationNeededCb == null)
                     {
                         // The field keeps the delegate reachable for the native library. It is
@@ -175,7 +182,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Native unregistration comes first, then the handler is removed.
-                _SetOnAuthenticationNeeded(m_VideoGrabber, null);
+                if (OnAuthenticationNeeded_ == value)
+                {
+                    _SetOnAuthenticationNeeded(m_VideoGrabber, null);
+                }
                 OnAuthenticationNeeded_ -= value;
             }
         }
@@ -186,9 +196,9 @@ namespace VidGrabNoForm
             {
                 // The same first-subscriber rule applies. Native registration follows the
                 // assignment of the managed handler.
-                if (OnAVIDurationUpdated_ == null)
+                OnAVIDurationUpdated_ += value;
+                if (OnAVIDurationUpdated_ == value)
                 {
-                    OnAVIDurationUpdated_ += value;
                     if (m_OnAVIDurationUpdatedCb == null)
                     {
                         // The cached delegate prevents collection while registered natively.
@@ -200,7 +210,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Null detaches the native callback before the managed handler is dropped.
-                _SetOnAVIDurationUpdated(m_VideoGrabber, null);
+                if (OnAVIDurationUpdated_ == value)
+                {
+                    _SetOnAVIDurationUpdated(m_VideoGrabber, null);
+                }
                 OnAVIDurationUpdated_ -= value;
             }
         }
@@ -210,9 +223,9 @@ namespace VidGrabNoForm
             add
             {
                 // The native callback is set only on the transition from no handler to a handler.
-                if (OnBacktimedFramesCountReached_ == null)
+                OnBacktimedFramesCountReached_ += value;
+                if (OnBacktimedFramesCountReached_ == value)
                 {
-                    OnBacktimedFramesCountReached_ += value;
                     if (m_OnBacktimedFramesCountReachedCb == null)
                     {
                         // The delegate is kept in a field for the lifetime of the native
@@ -226,7 +239,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native registration is cleared before the handler is removed.
-                _SetOnBacktimedFramesCountReached(m_VideoGrabber, null);
+                if (OnBacktimedFramesCountReached_ == value)
+                {
+                    _SetOnBacktimedFramesCountReached(m_VideoGrabber, null);
+                }
                 OnBacktimedFramesCountReached_ -= value;
             }
         }
@@ -236,9 +252,9 @@ namespace VidGrabNoForm
             add
             {
                 // Registration happens only on the first subscription.
-                if (OnBitmapsLoadingProgress_ == null)
+                OnBitmapsLoadingProgress_ += value;
+                if (OnBitmapsLoadingProgress_ == value)
                 {
-                    OnBitmapsLoadingProgress_ += value;
                     if (m_OnBitmapsLoadingProgressCb == null)
                     {
                         // The field reference keeps the progress delegate alive while native code
@@ -251,7 +267,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Detaching from the native side comes first.
-                _SetOnBitmapsLoadingProgress(m_VideoGrabber, null);
+                if (OnBitmapsLoadingProgress_ == value)
+                {
+                    _SetOnBitmapsLoadingProgress(m_VideoGrabber, null);
+                }
                 OnBitmapsLoadingProgress_ -= value;
             }
         }
@@ -261,9 +280,9 @@ namespace VidGrabNoForm
             add
             {
                 // The native callback is registered once, when the first handler arrives.
-                if (OnClientConnection_ == null)
+                OnClientConnection_ += value;
+                if (OnClientConnection_ == value)
                 {
-                    OnClientConnection_ += value;
                     if (m_OnClientConnectionCb == null)
                     {
                         // The delegate is cached to stay reachable from native code and is reused
@@ -276,7 +295,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is cleared, then the handler is removed.
-                _SetOnClientConnection(m_VideoGrabber, null);
+                if (OnClientConnection_ == value)
+                {
+                    _SetOnClientConnection(m_VideoGrabber, null);
+                }
                 OnClientConnection_ -= value;
             }
         }
@@ -286,9 +308,9 @@ namespace VidGrabNoForm
             add
             {
                 // The same first-subscriber registration rule applies.
-                if (OnColorKeyChange_ == null)
+                OnColorKeyChange_ += value;
+                if (OnColorKeyChange_ == value)
                 {
-                    OnColorKeyChange_ += value;
                     if (m_OnColorKeyChangeCb == null)
                     {
                         // The field keeps the delegate alive for the native library.
@@ -300,7 +322,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Unregistration precedes handler removal.
-                _SetOnColorKeyChange(m_VideoGrabber, null);
+                if (OnColorKeyChange_ == value)
+                {
+                    _SetOnColorKeyChange(m_VideoGrabber, null);
+                }
                 OnColorKeyChange_ -= value;
             }
         }
@@ -310,9 +335,9 @@ namespace VidGrabNoForm
             add
             {
                 // The native callback is registered only when the backing event was empty.
-                if (OnCopyPreallocDataCompleted_ == null)
+                OnCopyPreallocDataCompleted_ += value;
+                if (OnCopyPreallocDataCompleted_ == value)
                 {
-                    OnCopyPreallocDataCompleted_ += value;
                     if (m_OnCopyPreallocDataCompletedCb == null)
                     {
                         // The cached delegate guards against collection while it is registered
@@ -325,7 +350,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is detached first.
-                _SetOnCopyPreallocDataCompleted(m_VideoGrabber, null);
+                if (OnCopyPreallocDataCompleted_ == value)
+                {
+                    _SetOnCopyPreallocDataCompleted(m_VideoGrabber, null);
+                }
                 OnCopyPreallocDataCompleted_ -= value;
             }
         }
@@ -335,9 +363,9 @@ namespace VidGrabNoForm
             add
             {
                 // Registration happens only on the first subscription.
-                if (OnCopyPreallocDataProgress_ == null)
+                OnCopyPreallocDataProgress_ += value;
+                if (OnCopyPreallocDataProgress_ == value)
                 {
-                    OnCopyPreallocDataProgress_ += value;
                     if (m_OnCopyPreallocDataProgressCb == null)
                     {
                         // This progress callback may fire repeatedly, so the delegate must stay
@@ -350,7 +378,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native registration is cleared before the handler goes.
-                _SetOnCopyPreallocDataProgress(m_VideoGrabber, null);
+                if (OnCopyPreallocDataProgress_ == value)
+                {
+                    _SetOnCopyPreallocDataProgress(m_VideoGrabber, null);
+                }
                 OnCopyPreallocDataProgress_ -= value;
             }
         }
@@ -360,9 +391,9 @@ namespace VidGrabNoForm
             add
             {
                 // The native callback is registered on the first subscription only.
-                if (OnCopyPreallocDataStarted_ == null)
+                OnCopyPreallocDataStarted_ += value;
+                if (OnCopyPreallocDataStarted_ == value)
                 {
-                    OnCopyPreallocDataStarted_ += value;
                     if (m_OnCopyPreallocDataStartedCb == null)
                     {
                         // The delegate is built once and kept reachable through the field.
@@ -374,7 +405,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Unregistration comes before handler removal.
-                _SetOnCopyPreallocDataStarted(m_VideoGrabber, null);
+                if (OnCopyPreallocDataStarted_ == value)
+                {
+                    _SetOnCopyPreallocDataStarted(m_VideoGrabber, null);
+                }
                 OnCopyPreallocDataStarted_ -= value;
             }
         }
@@ -384,9 +418,9 @@ namespace VidGrabNoForm
             add
             {
                 // The same first-subscriber rule applies.
-                if (OnCreatePreallocFileCompleted_ == null)
+                OnCreatePreallocFileCompleted_ += value;
+                if (OnCreatePreallocFileCompleted_ == value)
                 {
-                    OnCreatePreallocFileCompleted_ += value;
                     if (m_OnCreatePreallocFileCompletedCb == null)
                     {
                         // The field holds the delegate while native code may call it.
@@ -398,7 +432,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is detached first.
-                _SetOnCreatePreallocFileCompleted(m_VideoGrabber, null);
+                if (OnCreatePreallocFileCompleted_ == value)
+                {
+                    _SetOnCreatePreallocFileCompleted(m_VideoGrabber, null);
+                }
                 OnCreatePreallocFileCompleted_ -= value;
             }
         }
@@ -408,9 +445,9 @@ namespace VidGrabNoForm
             add
             {
                 // The native callback is registered only when the backing event was empty.
-                if (OnCreatePreallocFileProgress_ == null)
+                OnCreatePreallocFileProgress_ += value;
+                if (OnCreatePreallocFileProgress_ == value)
                 {
-                    OnCreatePreallocFileProgress_ += value;
                     if (m_OnCreatePreallocFileProgressCb == null)
                     {
                         // The progress delegate is cached so that repeated native calls never
@@ -423,7 +460,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native registration is cleared, then the handler is removed.
-                _SetOnCreatePreallocFileProgress(m_VideoGrabber, null);
+                if (OnCreatePreallocFileProgress_ == value)
+                {
+                    _SetOnCreatePreallocFileProgress(m_VideoGrabber, null);
+                }
                 OnCreatePreallocFileProgress_ -= value;
             }
 
@@ -434,9 +474,9 @@ namespace VidGrabNoForm
             add
             {
                 // Registration happens on the first subscription only.
-                if (OnCreatePreallocFileStarted_ == null)
+                OnCreatePreallocFileStarted_ += value;
+                if (OnCreatePreallocFileStarted_ == value)
                 {
-                    OnCreatePreallocFileStarted_ += value;
                     if (m_OnCreatePreallocFileStartedCb == null)
                     {
                         // The delegate is kept alive by the field.
@@ -448,7 +488,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is detached first.
-                _SetOnCreatePreallocFileStarted(m_VideoGrabber, null);
+                if (OnCreatePreallocFileStarted_ == value)
+                {
+                    _SetOnCreatePreallocFileStarted(m_VideoGrabber, null);
+                }
                 OnCreatePreallocFileStarted_ -= value;
             }
         }
@@ -458,9 +501,9 @@ namespace VidGrabNoForm
             add
             {
                 // The native callback is registered only on the first subscription.
-                if (OnDblClick_ == null)
+                OnDblClick_ += value;
+                if (OnDblClick_ == value)
                 {
-                    OnDblClick_ += value;
                     if (m_OnDblClickCb == null)
                     {
                         // The cached delegate stays reachable for native code.
@@ -472,7 +515,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Unregistration comes before handler removal.
-                _SetOnDblClick(m_VideoGrabber, null);
+                if (OnDblClick_ == value)
+                {
+                    _SetOnDblClick(m_VideoGrabber, null);
+                }
                 OnDblClick_ -= value;
             }
         }
@@ -482,9 +528,9 @@ namespace VidGrabNoForm
             add
             {
                 // The same first-subscriber rule applies.
-                if (OnDeviceArrivalOrRemoval_ == null)
+                OnDeviceArrivalOrRemoval_ += value;
+                if (OnDeviceArrivalOrRemoval_ == value)
                 {
-                    OnDeviceArrivalOrRemoval_ += value;
                     if (m_OnDeviceArrivalOrRemovalCb == null)
                     {
                         // Device notifications may arrive at any time, so the delegate must
@@ -497,7 +543,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is detached first.
-                _SetOnDeviceArrivalOrRemoval(m_VideoGrabber, null);
+                if (OnDeviceArrivalOrRemoval_ == value)
+                {
+                    _SetOnDeviceArrivalOrRemoval(m_VideoGrabber, null);
+                }
                 OnDeviceArrivalOrRemoval_ -= value;
             }
         }
@@ -507,9 +556,9 @@ namespace VidGrabNoForm
             add
             {
                 // Registration happens only when no handler is present.
-                if (OnDeviceLost_ == null)
+                OnDeviceLost_ += value;
+                if (OnDeviceLost_ == value)
                 {
-                    OnDeviceLost_ += value;
                     if (m_OnDeviceLostCb == null)
                     {
                         // The field keeps the delegate from being collected.
@@ -521,7 +570,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native registration is cleared first.
-                _SetOnDeviceLost(m_VideoGrabber, null);
+                if (OnDeviceLost_ == value)
+                {
+                    _SetOnDeviceLost(m_VideoGrabber, null);
+                }
                 OnDeviceLost_ -= value;
             }
         }
@@ -531,9 +583,9 @@ namespace VidGrabNoForm
             add
             {
                 // Registration happens on the first subscription only.
-                if (OnDeviceReconnected_ == null)
+                OnDeviceReconnected_ += value;
+                if (OnDeviceReconnected_ == value)
                 {
-                    OnDeviceReconnected_ += value;
                     if (m_OnDeviceReconnectedCb == null)
                     {
                         // The delegate is cached and reused.
@@ -545,7 +597,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Unregistration precedes handler removal.
-                _SetOnDeviceReconnected(m_VideoGrabber, null);
+                if (OnDeviceReconnected_ == value)
+                {
+                    _SetOnDeviceReconnected(m_VideoGrabber, null);
+                }
                 OnDeviceReconnected_ -= value;
             }
         }
@@ -555,9 +610,9 @@ namespace VidGrabNoForm
             add
             {
                 // The same first-subscriber rule applies.
-                if (OnDeviceReconnecting_ == null)
+                OnDeviceReconnecting_ += value;
+                if (OnDeviceReconnecting_ == value)
                 {
-                    OnDeviceReconnecting_ += value;
                     if (m_OnDeviceReconnectingCb == null)
                     {
                         // The field keeps the delegate reachable by native code.
@@ -569,7 +624,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is detached first.
-                _SetOnDeviceReconnecting(m_VideoGrabber, null);
+                if (OnDeviceReconnecting_ == value)
+                {
+                    _SetOnDeviceReconnecting(m_VideoGrabber, null);
+                }
                 OnDeviceReconnecting_ -= value;
             }
         }
@@ -579,9 +637,9 @@ namespace VidGrabNoForm
             add
             {
                 // Registration happens only when the backing event was empty.
-                if (OnDirectNetworkStreamingHostUrl_ == null)
+                OnDirectNetworkStreamingHostUrl_ += value;
+                if (OnDirectNetworkStreamingHostUrl_ == value)
                 {
-                    OnDirectNetworkStreamingHostUrl_ += value;
                     if (m_OnDirectNetworkStreamingHostUrlCb == null)
                     {
                         // The cached delegate stays alive while registered.
@@ -593,7 +651,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native registration is cleared before the handler goes.
-                _SetOnDirectNetworkStreamingHostUrl(m_VideoGrabber, null);
+                if (OnDirectNetworkStreamingHostUrl_ == value)
+                {
+                    _SetOnDirectNetworkStreamingHostUrl(m_VideoGrabber, null);
+                }
                 OnDirectNetworkStreamingHostUrl_ -= value;
             }
         }
@@ -603,9 +664,9 @@ namespace VidGrabNoForm
             add
             {
                 // The native callback is registered only on the first subscription.
-                if (OnDiskFull_ == null)
+                OnDiskFull_ += value;
+                if (OnDiskFull_ == value)
                 {
-                    OnDiskFull_ += value;
                     if (m_OnDiskFullCb == null)
                     {
                         // The field keeps the delegate alive for the native library.
@@ -617,7 +678,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is detached first.
-                _SetOnDiskFull(m_VideoGrabber, null);
+                if (OnDiskFull_ == value)
+                {
+                    _SetOnDiskFull(m_VideoGrabber, null);
+                }
                 OnDiskFull_ -= value;
             }
         }
@@ -627,9 +691,9 @@ namespace VidGrabNoForm
             add
             {
                 // The same first-subscriber rule applies.
-                if (OnDVCommandCompleted_ == null)
+                OnDVCommandCompleted_ += value;
+                if (OnDVCommandCompleted_ == value)
                 {
-                    OnDVCommandCompleted_ += value;
                     if (m_OnDVCommandCompletedCb == null)
                     {
                         // The delegate is cached for the lifetime of the registration.
@@ -641,7 +705,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Unregistration comes first.
-                _SetOnDVCommandCompleted(m_VideoGrabber, null);
+                if (OnDVCommandCompleted_ == value)
+                {
+                    _SetOnDVCommandCompleted(m_VideoGrabber, null);
+                }
                 OnDVCommandCompleted_ -= value;
             }
 
@@ -652,9 +719,9 @@ namespace VidGrabNoForm
             add
             {
                 // Registration happens on the first subscription only.
-                if (OnDVDiscontinuity_ == null)
+                OnDVDiscontinuity_ += value;
+                if (OnDVDiscontinuity_ == value)
                 {
-                    OnDVDiscontinuity_ += value;
                     if (m_OnDVDiscontinuityCb == null)
                     {
                         // The field keeps the delegate reachable.
@@ -666,7 +733,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is detached before the handler is removed.
-                _SetOnDVDiscontinuity(m_VideoGrabber, null);
+                if (OnDVDiscontinuity_ == value)
+                {
+                    _SetOnDVDiscontinuity(m_VideoGrabber, null);
+                }
                 OnDVDiscontinuity_ -= value;
             }
         }
@@ -676,9 +746,9 @@ namespace VidGrabNoForm
             add
             {
                 // The native callback is registered only when no handler exists yet.
-                if (OnEnumerateWindows_ == null)
+                OnEnumerateWindows_ += value;
+                if (OnEnumerateWindows_ == value)
                 {
-                    OnEnumerateWindows_ += value;
                     if (m_OnEnumerateWindowsCb == null)
                     {
                         // The delegate may be called once per enumerated item, so it must stay
@@ -691,7 +761,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Native unregistration comes first.
-                _SetOnEnumerateWindows(m_VideoGrabber, null);
+                if (OnEnumerateWindows_ == value)
+                {
+                    _SetOnEnumerateWindows(m_VideoGrabber, null);
+                }
                 OnEnumerateWindows_ -= value;
             }
         }
@@ -701,9 +774,9 @@ namespace VidGrabNoForm
             add
             {
                 // The same first-subscriber rule applies.
-                if (OnFilterSelected_ == null)
+                OnFilterSelected_ += value;
+                if (OnFilterSelected_ == value)
                 {
-                    OnFilterSelected_ += value;
                     if (m_OnFilterSelectedCb == null)
                     {
                         // The cached delegate prevents collection.
@@ -715,7 +788,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is detached first.
-                _SetOnFilterSelected(m_VideoGrabber, null);
+                if (OnFilterSelected_ == value)
+                {
+                    _SetOnFilterSelected(m_VideoGrabber, null);
+                }
                 OnFilterSelected_ -= value;
             }
         }
@@ -725,9 +801,9 @@ namespace VidGrabNoForm
             add
             {
                 // Registration happens on the first subscription only.
-                if (OnFirstFrameReceived_ == null)
+                OnFirstFrameReceived_ += value;
+                if (OnFirstFrameReceived_ == value)
                 {
-                    OnFirstFrameReceived_ += value;
                     if (m_OnFirstFrameReceivedCb == null)
                     {
                         // The field keeps the delegate alive.
@@ -739,7 +815,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native registration is cleared first.
-                _SetOnFirstFrameReceived(m_VideoGrabber, null);
+                if (OnFirstFrameReceived_ == value)
+                {
+                    _SetOnFirstFrameReceived(m_VideoGrabber, null);
+                }
                 OnFirstFrameReceived_ -= value;
             }
         }
@@ -749,9 +828,9 @@ namespace VidGrabNoForm
             add
             {
                 // The native callback is registered only when the backing event was empty.
-                if (OnFrameBitmap_ == null)
+                OnFrameBitmap_ += value;
+                if (OnFrameBitmap_ == value)
                 {
-                    OnFrameBitmap_ += value;
                     if (m_OnFrameBitmapCb == null)
                     {
                         // Frame callbacks can arrive for every frame, so a collected delegate
@@ -766,7 +845,10 @@ namespace VidGrabNoForm
             {
                 // The native side is detached before the handler is removed, so an in-flight frame
                 // callback is not left without a target.
-                _SetOnFrameBitmap(m_VideoGrabber, null);
+                if (OnFrameBitmap_ == value)
+                {
+                    _SetOnFrameBitmap(m_VideoGrabber, null);
+                }
                 OnFrameBitmap_ -= value;
             }
         }
@@ -776,9 +858,9 @@ namespace VidGrabNoForm
             add
             {
                 // The same first-subscriber rule applies.
-                if (OnFrameCaptureCompleted_ == null)
+                OnFrameCaptureCompleted_ += value;
+                if (OnFrameCaptureCompleted_ == value)
                 {
-                    OnFrameCaptureCompleted_ += value;
                     if (m_OnFrameCaptureCompletedCb == null)
                     {
                         // The delegate is cached and reused.
@@ -791,7 +873,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Unregistration comes first.
-                _SetOnFrameCaptureCompleted(m_VideoGrabber, null);
+                if (OnFrameCaptureCompleted_ == value)
+                {
+                    _SetOnFrameCaptureCompleted(m_VideoGrabber, null);
+                }
                 OnFrameCaptureCompleted_ -= value;
             }
         }
@@ -801,9 +886,9 @@ namespace VidGrabNoForm
             add
             {
                 // Registration happens on the first subscription only.
-                if (OnFrameOverlayUsingDC_ == null)
+                OnFrameOverlayUsingDC_ += value;
+                if (OnFrameOverlayUsingDC_ == value)
                 {
-                    OnFrameOverlayUsingDC_ += value;
                     if (m_OnFrameOverlayUsingDCCb == null)
                     {
                         // The per-frame overlay delegate must stay referenced by this field while
@@ -816,7 +901,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is detached first.
-                _SetOnFrameOverlayUsingDC(m_VideoGrabber, null);
+                if (OnFrameOverlayUsingDC_ == value)
+                {
+                    _SetOnFrameOverlayUsingDC(m_VideoGrabber, null);
+                }
                 OnFrameOverlayUsingDC_ -= value;
             }
         }
@@ -826,9 +914,9 @@ namespace VidGrabNoForm
             add
             {
                 // The native callback is registered only when no handler exists yet.
-                if (OnFrameOverlayUsingDIB_ == null)
+                OnFrameOverlayUsingDIB_ += value;
+                if (OnFrameOverlayUsingDIB_ == value)
                 {
-                    OnFrameOverlayUsingDIB_ += value;
                     if (m_OnFrameOverlayUsingDIBCb == null)
                     {
                         // The field keeps the per-frame delegate alive.
@@ -840,7 +928,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Native unregistration precedes handler removal.
-                _SetOnFrameOverlayUsingDIB(m_VideoGrabber, null);
+                if (OnFrameOverlayUsingDIB_ == value)
+                {
+                    _SetOnFrameOverlayUsingDIB(m_VideoGrabber, null);
+                }
                 OnFrameOverlayUsingDIB_ -= value;
             }
         }
@@ -850,9 +941,9 @@ namespace VidGrabNoForm
             add
             {
                 // The same first-subscriber rule applies.
-                if (OnFrameProgress_ == null)
+                OnFrameProgress_ += value;
+                if (OnFrameProgress_ == value)
                 {
-                    OnFrameProgress_ += value;
                     if (m_OnFrameProgressCb == null)
                     {
                         // The cached delegate is kept for repeated per-frame native calls.
@@ -864,7 +955,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is detached first.
-                _SetOnFrameProgress(m_VideoGrabber, null);
+                if (OnFrameProgress_ == value)
+                {
+                    _SetOnFrameProgress(m_VideoGrabber, null);
+                }
                 OnFrameProgress_ -= value;
             }
         }
@@ -874,9 +968,9 @@ namespace VidGrabNoForm
             add
             {
                 // Registration happens on the first subscription only.
-                if (OnFrameProgress2_ == null)
+                OnFrameProgress2_ += value;
+                if (OnFrameProgress2_ == value)
                 {
-                    OnFrameProgress2_ += value;
                     if (m_OnFrameProgress2Cb == null)
                     {
                         // The field keeps the delegate reachable.
@@ -888,7 +982,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native registration is cleared first.
-                _SetOnFrameProgress2(m_VideoGrabber, null);
+                if (OnFrameProgress2_ == value)
+                {
+                    _SetOnFrameProgress2(m_VideoGrabber, null);
+                }
                 OnFrameProgress2_ -= value;
             }
         }
@@ -898,9 +995,9 @@ namespace VidGrabNoForm
             add
             {
                 // The native callback is registered only when the backing event was empty.
-                if (OnGraphBuilt_ == null)
+                OnGraphBuilt_ += value;
+                if (OnGraphBuilt_ == value)
                 {
-                    OnGraphBuilt_ += value;
                     if (m_OnGraphBuiltCb == null)
                     {
                         // The delegate is cached and reused.
@@ -913,7 +1010,10 @@ namespace VidGrabNoForm
             remove
             {
                 // Unregistration comes before handler removal.
-                _SetOnGraphBuilt(m_VideoGrabber, null);
+                if (OnGraphBuilt_ == value)
+                {
+                    _SetOnGraphBuilt(m_VideoGrabber, null);
+                }
                 OnGraphBuilt_ -= value;
             }
         }
@@ -923,9 +1023,9 @@ namespace VidGrabNoForm
             add
             {
                 // The same first-subscriber rule applies.
-                if (OnInactive_ == null)
+                OnInactive_ += value;
+                if (OnInactive_ == value)
                 {
-                    OnInactive_ += value;
                     if (m_OnInactiveCb == null)
                     {
                         // The field keeps the delegate alive for native code.
@@ -938,7 +1038,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native side is detached first.
-                _SetOnInactive(m_VideoGrabber, null);
+                if (OnInactive_ == value)
+                {
+                    _SetOnInactive(m_VideoGrabber, null);
+                }
                 OnInactive_ -= value;
             }
         }
@@ -988,7 +1091,7 @@ namespace VidGrabNoForm
             _SetCallbackSender(m_VideoGrabber, Sender);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             // The native grabber is destroyed once, on the thread that created it.
             if (m_VideoGrabber == IntPtr.Zero)

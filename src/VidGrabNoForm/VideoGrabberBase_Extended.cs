@@ -16,13 +16,13 @@ namespace VidGrabNoForm
             // native code still holds a pointer to it.
             add
             {
-                // The native sink is set up only while OnLastCommandCompleted_ is null; when it is
-                // not null, this add does nothing.
-                if (OnLastCommandCompleted_ == null)
+                // The native sink is set up only while OnLastCommandCompleted_ goes from null to
+                // this handler alone; when it held a handler already, this add only stores value.
+                // The handler goes on the internal event first, so a native notification
+                // arriving right after the sink is set already finds a subscriber.
+                OnLastCommandCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnLastCommandCompleted_ == value)
                 {
-                    // The handler goes on the internal event first, so a native notification
-                    // arriving right after the sink is set already finds a subscriber.
-                    OnLastCommandCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     // The existing callback delegate is reused, so the native side is always given
                     // the same delegate instance that the field keeps alive.
                     if (m_OnLastCommandCompletedCb == null)
@@ -35,9 +35,10 @@ namespace VidGrabNoForm
             remove
             {
                 // The native sink is cleared before the handler is removed, so native code cannot
-                // call back while the subscriber list is changing. This clears the sink on every
-                // remove, whatever other subscribers remain.
-                _SetOnLastCommandCompleted(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                // call back while the subscriber list is changing. Only the removal of the last
+                // subscriber clears the sink.
+                if (OnLastCommandCompleted_ == value)
+                    _SetOnLastCommandCompleted(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnLastCommandCompleted_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -49,9 +50,9 @@ namespace VidGrabNoForm
             {
                 // Same pattern as OnLastCommandCompleted: the native sink is set only while OnLog_
                 // is null.
-                if (OnLog_ == null)
+                OnLog_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnLog_ == value)
                 {
-                    OnLog_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnLogCb == null)
                         m_OnLogCb = OnLogCb; // Create callback
                     // m_OnLogCb must stay assigned while the sink is active, to keep the delegate
@@ -62,7 +63,8 @@ namespace VidGrabNoForm
             remove
             {
                 // The native sink is cleared before the managed handler is detached.
-                _SetOnLog(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnLog_ == value)
+                    _SetOnLog(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnLog_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -74,9 +76,9 @@ namespace VidGrabNoForm
             {
                 // Same add/remove pattern as above; the sink is set only while OnMotionDetected_
                 // is null.
-                if (OnMotionDetected_ == null)
+                OnMotionDetected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnMotionDetected_ == value)
                 {
-                    OnMotionDetected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnMotionDetectedCb == null)
                         m_OnMotionDetectedCb = OnMotionDetectedCb; // Create callback
                     _SetOnMotionDetected(m_VideoGrabber, m_OnMotionDetectedCb); // Call library to sink our callback
@@ -84,7 +86,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnMotionDetected(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnMotionDetected_ == value)
+                    _SetOnMotionDetected(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnMotionDetected_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -95,9 +98,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnMotionNotDetected_ is null.
-                if (OnMotionNotDetected_ == null)
+                OnMotionNotDetected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnMotionNotDetected_ == value)
                 {
-                    OnMotionNotDetected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnMotionNotDetectedCb == null)
                         m_OnMotionNotDetectedCb = OnMotionNotDetectedCb; // Create callback
                     _SetOnMotionNotDetected(m_VideoGrabber, m_OnMotionNotDetectedCb); // Call library to sink our callback
@@ -105,7 +108,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnMotionNotDetected(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnMotionNotDetected_ == value)
+                    _SetOnMotionNotDetected(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnMotionNotDetected_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -116,9 +120,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnMouseEnter_ is null.
-                if (OnMouseEnter_ == null)
+                OnMouseEnter_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnMouseEnter_ == value)
                 {
-                    OnMouseEnter_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnMouseEnterCb == null)
                         m_OnMouseEnterCb = OnMouseEnterCb; // Create callback
                     _SetOnMouseEnter(m_VideoGrabber, m_OnMouseEnterCb); // Call library to sink our callback
@@ -126,7 +130,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnMouseEnter(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnMouseEnter_ == value)
+                    _SetOnMouseEnter(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnMouseEnter_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -137,9 +142,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnMouseLeave_ is null.
-                if (OnMouseLeave_ == null)
+                OnMouseLeave_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnMouseLeave_ == value)
                 {
-                    OnMouseLeave_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnMouseLeaveCb == null)
                         m_OnMouseLeaveCb = OnMouseLeaveCb; // Create callback
                     _SetOnMouseLeave(m_VideoGrabber, m_OnMouseLeaveCb); // Call library to sink our callback
@@ -147,7 +152,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnMouseLeave(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnMouseLeave_ == value)
+                    _SetOnMouseLeave(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnMouseLeave_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -158,9 +164,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnMouseWheel_ is null.
-                if (OnMouseWheel_ == null)
+                OnMouseWheel_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnMouseWheel_ == value)
                 {
-                    OnMouseWheel_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnMouseWheelCb == null)
                         m_OnMouseWheelCb = OnMouseWheelCb; // Create callback
                     _SetOnMouseWheel(m_VideoGrabber, m_OnMouseWheelCb); // Call library to sink our callback
@@ -168,7 +174,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnMouseWheel(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnMouseWheel_ == value)
+                    _SetOnMouseWheel(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnMouseWheel_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -179,9 +186,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnNoVideoDevices_ is null.
-                if (OnNoVideoDevices_ == null)
+                OnNoVideoDevices_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnNoVideoDevices_ == value)
                 {
-                    OnNoVideoDevices_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnNoVideoDevicesCb == null)
                         m_OnNoVideoDevicesCb = OnNoVideoDevicesCb; // Create callback
                     _SetOnNoVideoDevices(m_VideoGrabber, m_OnNoVideoDevicesCb); // Call library to sink our callback
@@ -189,7 +196,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnNoVideoDevices(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnNoVideoDevices_ == value)
+                    _SetOnNoVideoDevices(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnNoVideoDevices_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -200,9 +208,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnPlayerBufferingData_ is null.
-                if (OnPlayerBufferingData_ == null)
+                OnPlayerBufferingData_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnPlayerBufferingData_ == value)
                 {
-                    OnPlayerBufferingData_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerBufferingDataCb == null)
                         m_OnPlayerBufferingDataCb = OnPlayerBufferingDataCb; // Create callback
                     _SetOnPlayerBufferingData(m_VideoGrabber, m_OnPlayerBufferingDataCb); // Call library to sink our callback
@@ -210,7 +218,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnPlayerBufferingData(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnPlayerBufferingData_ == value)
+                    _SetOnPlayerBufferingData(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnPlayerBufferingData_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -221,9 +230,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnPlayerEndOfPlaylist_ is null.
-                if (OnPlayerEndOfPlaylist_ == null)
+                OnPlayerEndOfPlaylist_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnPlayerEndOfPlaylist_ == value)
                 {
-                    OnPlayerEndOfPlaylist_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerEndOfPlaylistCb == null)
                         m_OnPlayerEndOfPlaylistCb = OnPlayerEndOfPlaylistCb; // Create callback
                     _SetOnPlayerEndOfPlaylist(m_VideoGrabber, m_OnPlayerEndOfPlaylistCb); // Call library to sink our callback
@@ -231,7 +240,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnPlayerEndOfPlaylist(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnPlayerEndOfPlaylist_ == value)
+                    _SetOnPlayerEndOfPlaylist(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnPlayerEndOfPlaylist_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -242,9 +252,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnPlayerEndOfStream_ is null.
-                if (OnPlayerEndOfStream_ == null)
+                OnPlayerEndOfStream_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnPlayerEndOfStream_ == value)
                 {
-                    OnPlayerEndOfStream_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerEndOfStreamCb == null)
                         m_OnPlayerEndOfStreamCb = OnPlayerEndOfStreamCb; // Create callback
                     _SetOnPlayerEndOfStream(m_VideoGrabber, m_OnPlayerEndOfStreamCb); // Call library to sink our callback
@@ -252,7 +262,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnPlayerEndOfStream(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnPlayerEndOfStream_ == value)
+                    _SetOnPlayerEndOfStream(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnPlayerEndOfStream_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -263,9 +274,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnPlayerOpened_ is null.
-                if (OnPlayerOpened_ == null)
+                OnPlayerOpened_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnPlayerOpened_ == value)
                 {
-                    OnPlayerOpened_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerOpenedCb == null)
                         m_OnPlayerOpenedCb = OnPlayerOpenedCb; // Create callback
                     _SetOnPlayerOpened(m_VideoGrabber, m_OnPlayerOpenedCb); // Call library to sink our callback
@@ -273,7 +284,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnPlayerOpened(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnPlayerOpened_ == value)
+                    _SetOnPlayerOpened(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnPlayerOpened_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -284,9 +296,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnPlayerStateChanged_ is null.
-                if (OnPlayerStateChanged_ == null)
+                OnPlayerStateChanged_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnPlayerStateChanged_ == value)
                 {
-                    OnPlayerStateChanged_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerStateChangedCb == null)
                         m_OnPlayerStateChangedCb = OnPlayerStateChangedCb; // Create callback
                     _SetOnPlayerStateChanged(m_VideoGrabber, m_OnPlayerStateChangedCb); // Call library to sink our callback
@@ -294,7 +306,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnPlayerStateChanged(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnPlayerStateChanged_ == value)
+                    _SetOnPlayerStateChanged(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnPlayerStateChanged_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -306,9 +319,9 @@ namespace VidGrabNoForm
             {
                 // Same pattern; the sink is set only while OnPlayerUpdateTrackbarPosition_ is
                 // null.
-                if (OnPlayerUpdateTrackbarPosition_ == null)
+                OnPlayerUpdateTrackbarPosition_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnPlayerUpdateTrackbarPosition_ == value)
                 {
-                    OnPlayerUpdateTrackbarPosition_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPlayerUpdateTrackbarPositionCb == null)
                         m_OnPlayerUpdateTrackbarPositionCb = OnPlayerUpdateTrackbarPositionCb; // Create callback
                     _SetOnPlayerUpdateTrackbarPosition(m_VideoGrabber, m_OnPlayerUpdateTrackbarPositionCb); // Call library to sink our callback
@@ -316,7 +329,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnPlayerUpdateTrackbarPosition(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnPlayerUpdateTrackbarPosition_ == value)
+                    _SetOnPlayerUpdateTrackbarPosition(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnPlayerUpdateTrackbarPosition_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -327,9 +341,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnPreviewStarted_ is null.
-                if (OnPreviewStarted_ == null)
+                OnPreviewStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnPreviewStarted_ == value)
                 {
-                    OnPreviewStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnPreviewStartedCb == null)
                         m_OnPreviewStartedCb = OnPreviewStartedCb; // Create callback
                     _SetOnPreviewStarted(m_VideoGrabber, m_OnPreviewStartedCb); // Call library to sink our callback
@@ -337,7 +351,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnPreviewStarted(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnPreviewStarted_ == value)
+                    _SetOnPreviewStarted(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnPreviewStarted_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -348,9 +363,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnRawAudioSample_ is null.
-                if (OnRawAudioSample_ == null)
+                OnRawAudioSample_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnRawAudioSample_ == value)
                 {
-                    OnRawAudioSample_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRawAudioSampleCb == null)
                         m_OnRawAudioSampleCb = OnRawAudioSampleCb; // Create callback
                     _SetOnRawAudioSample(m_VideoGrabber, m_OnRawAudioSampleCb); // Call library to sink our callback
@@ -358,7 +373,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnRawAudioSample(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnRawAudioSample_ == value)
+                    _SetOnRawAudioSample(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnRawAudioSample_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -369,9 +385,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnRawVideoSample_ is null.
-                if (OnRawVideoSample_ == null)
+                OnRawVideoSample_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnRawVideoSample_ == value)
                 {
-                    OnRawVideoSample_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRawVideoSampleCb == null)
                         m_OnRawVideoSampleCb = OnRawVideoSampleCb; // Create callback
                     _SetOnRawVideoSample(m_VideoGrabber, m_OnRawVideoSampleCb); // Call library to sink our callback
@@ -379,7 +395,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnRawVideoSample(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnRawVideoSample_ == value)
+                    _SetOnRawVideoSample(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnRawVideoSample_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -390,9 +407,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnRecordingCompleted_ is null.
-                if (OnRecordingCompleted_ == null)
+                OnRecordingCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnRecordingCompleted_ == value)
                 {
-                    OnRecordingCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRecordingCompletedCb == null)
                         m_OnRecordingCompletedCb = OnRecordingCompletedCb; // Create callback
                     _SetOnRecordingCompleted(m_VideoGrabber, m_OnRecordingCompletedCb); // Call library to sink our callback
@@ -400,7 +417,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnRecordingCompleted(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnRecordingCompleted_ == value)
+                    _SetOnRecordingCompleted(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnRecordingCompleted_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -411,9 +429,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnRecordingPaused_ is null.
-                if (OnRecordingPaused_ == null)
+                OnRecordingPaused_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnRecordingPaused_ == value)
                 {
-                    OnRecordingPaused_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRecordingPausedCb == null)
                         m_OnRecordingPausedCb = OnRecordingPausedCb; // Create callback
                     _SetOnRecordingPaused(m_VideoGrabber, m_OnRecordingPausedCb); // Call library to sink our callback
@@ -421,7 +439,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnRecordingPaused(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnRecordingPaused_ == value)
+                    _SetOnRecordingPaused(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnRecordingPaused_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -432,9 +451,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnRecordingReadyToStart_ is null.
-                if (OnRecordingReadyToStart_ == null)
+                OnRecordingReadyToStart_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnRecordingReadyToStart_ == value)
                 {
-                    OnRecordingReadyToStart_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRecordingReadyToStartCb == null)
                         m_OnRecordingReadyToStartCb = OnRecordingReadyToStartCb; // Create callback
                     _SetOnRecordingReadyToStart(m_VideoGrabber, m_OnRecordingReadyToStartCb); // Call library to sink our callback
@@ -442,7 +461,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnRecordingReadyToStart(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnRecordingReadyToStart_ == value)
+                    _SetOnRecordingReadyToStart(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnRecordingReadyToStart_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -453,9 +473,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnRecordingStarted_ is null.
-                if (OnRecordingStarted_ == null)
+                OnRecordingStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnRecordingStarted_ == value)
                 {
-                    OnRecordingStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnRecordingStartedCb == null)
                         m_OnRecordingStartedCb = OnRecordingStartedCb; // Create callback
                     _SetOnRecordingStarted(m_VideoGrabber, m_OnRecordingStartedCb); // Call library to sink our callback
@@ -463,7 +483,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnRecordingStarted(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnRecordingStarted_ == value)
+                    _SetOnRecordingStarted(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnRecordingStarted_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -474,9 +495,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnReencodingCompleted_ is null.
-                if (OnReencodingCompleted_ == null)
+                OnReencodingCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnReencodingCompleted_ == value)
                 {
-                    OnReencodingCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnReencodingCompletedCb == null)
                         m_OnReencodingCompletedCb = OnReencodingCompletedCb; // Create callback
                     _SetOnReencodingCompleted(m_VideoGrabber, m_OnReencodingCompletedCb); // Call library to sink our callback
@@ -484,7 +505,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnReencodingCompleted(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnReencodingCompleted_ == value)
+                    _SetOnReencodingCompleted(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnReencodingCompleted_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -495,9 +517,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnReencodingProgress_ is null.
-                if (OnReencodingProgress_ == null)
+                OnReencodingProgress_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnReencodingProgress_ == value)
                 {
-                    OnReencodingProgress_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnReencodingProgressCb == null)
                         m_OnReencodingProgressCb = OnReencodingProgressCb; // Create callback
                     _SetOnReencodingProgress(m_VideoGrabber, m_OnReencodingProgressCb); // Call library to sink our callback
@@ -505,7 +527,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnReencodingProgress(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnReencodingProgress_ == value)
+                    _SetOnReencodingProgress(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnReencodingProgress_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -516,9 +539,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnReencodingStarted_ is null.
-                if (OnReencodingStarted_ == null)
+                OnReencodingStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnReencodingStarted_ == value)
                 {
-                    OnReencodingStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnReencodingStartedCb == null)
                         m_OnReencodingStartedCb = OnReencodingStartedCb; // Create callback
                     _SetOnReencodingStarted(m_VideoGrabber, m_OnReencodingStartedCb); // Call library to sink our callback
@@ -526,7 +549,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnReencodingStarted(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnReencodingStarted_ == value)
+                    _SetOnReencodingStarted(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnReencodingStarted_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -537,9 +561,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnReinitializing_ is null.
-                if (OnReinitializing_ == null)
+                OnReinitializing_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnReinitializing_ == value)
                 {
-                    OnReinitializing_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnReinitializingCb == null)
                         m_OnReinitializingCb = OnReinitializingCb; // Create callback
                     _SetOnReinitializing(m_VideoGrabber, m_OnReinitializingCb); // Call library to sink our callback
@@ -547,7 +571,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnReinitializing(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnReinitializing_ == value)
+                    _SetOnReinitializing(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnReinitializing_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -558,9 +583,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnResizeVideo_ is null.
-                if (OnResizeVideo_ == null)
+                OnResizeVideo_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnResizeVideo_ == value)
                 {
-                    OnResizeVideo_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnResizeVideoCb == null)
                         m_OnResizeVideoCb = OnResizeVideoCb; // Create callback
                     _SetOnResizeVideo(m_VideoGrabber, m_OnResizeVideoCb); // Call library to sink our callback
@@ -568,7 +593,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnResizeVideo(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnResizeVideo_ == value)
+                    _SetOnResizeVideo(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnResizeVideo_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -580,9 +606,9 @@ namespace VidGrabNoForm
             {
                 // Same pattern; the sink is set only while OnTextOverlayScrollingCompleted_ is
                 // null.
-                if (OnTextOverlayScrollingCompleted_ == null)
+                OnTextOverlayScrollingCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnTextOverlayScrollingCompleted_ == value)
                 {
-                    OnTextOverlayScrollingCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnTextOverlayScrollingCompletedCb == null)
                         m_OnTextOverlayScrollingCompletedCb = OnTextOverlayScrollingCompletedCb; // Create callback
                     _SetOnTextOverlayScrollingCompleted(m_VideoGrabber, m_OnTextOverlayScrollingCompletedCb); // Call library to sink our callback
@@ -590,7 +616,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnTextOverlayScrollingCompleted(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnTextOverlayScrollingCompleted_ == value)
+                    _SetOnTextOverlayScrollingCompleted(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnTextOverlayScrollingCompleted_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -601,9 +628,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnThirdPartyFilterConnected_ is null.
-                if (OnThirdPartyFilterConnected_ == null)
+                OnThirdPartyFilterConnected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnThirdPartyFilterConnected_ == value)
                 {
-                    OnThirdPartyFilterConnected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnThirdPartyFilterConnectedCb == null)
                         m_OnThirdPartyFilterConnectedCb = OnThirdPartyFilterConnectedCb; // Create callback
                     _SetOnThirdPartyFilterConnected(m_VideoGrabber, m_OnThirdPartyFilterConnectedCb); // Call library to sink our callback
@@ -611,7 +638,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnThirdPartyFilterConnected(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnThirdPartyFilterConnected_ == value)
+                    _SetOnThirdPartyFilterConnected(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnThirdPartyFilterConnected_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -622,9 +650,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnThirdPartyFilterConnected2_ is null.
-                if (OnThirdPartyFilterConnected2_ == null)
+                OnThirdPartyFilterConnected2_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnThirdPartyFilterConnected2_ == value)
                 {
-                    OnThirdPartyFilterConnected2_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnThirdPartyFilterConnected2Cb == null)
                         m_OnThirdPartyFilterConnected2Cb = OnThirdPartyFilterConnected2Cb; // Create callback
                     _SetOnThirdPartyFilterConnected2(m_VideoGrabber, m_OnThirdPartyFilterConnected2Cb); // Call library to sink our callback
@@ -632,7 +660,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnThirdPartyFilterConnected2(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnThirdPartyFilterConnected2_ == value)
+                    _SetOnThirdPartyFilterConnected2(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnThirdPartyFilterConnected2_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -643,9 +672,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnThreadSync_ is null.
-                if (OnThreadSync_ == null)
+                OnThreadSync_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnThreadSync_ == value)
                 {
-                    OnThreadSync_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnThreadSyncCb == null)
                         m_OnThreadSyncCb = OnThreadSyncCb; // Create callback
                     _SetOnThreadSync(m_VideoGrabber, m_OnThreadSyncCb); // Call library to sink our callback
@@ -653,7 +682,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnThreadSync(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnThreadSync_ == value)
+                    _SetOnThreadSync(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnThreadSync_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -664,9 +694,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnTVChannelScanCompleted_ is null.
-                if (OnTVChannelScanCompleted_ == null)
+                OnTVChannelScanCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnTVChannelScanCompleted_ == value)
                 {
-                    OnTVChannelScanCompleted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnTVChannelScanCompletedCb == null)
                         m_OnTVChannelScanCompletedCb = OnTVChannelScanCompletedCb; // Create callback
                     _SetOnTVChannelScanCompleted(m_VideoGrabber, m_OnTVChannelScanCompletedCb); // Call library to sink our callback
@@ -674,7 +704,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnTVChannelScanCompleted(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnTVChannelScanCompleted_ == value)
+                    _SetOnTVChannelScanCompleted(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnTVChannelScanCompleted_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -685,9 +716,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnTVChannelScanStarted_ is null.
-                if (OnTVChannelScanStarted_ == null)
+                OnTVChannelScanStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnTVChannelScanStarted_ == value)
                 {
-                    OnTVChannelScanStarted_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnTVChannelScanStartedCb == null)
                         m_OnTVChannelScanStartedCb = OnTVChannelScanStartedCb; // Create callback
                     _SetOnTVChannelScanStarted(m_VideoGrabber, m_OnTVChannelScanStartedCb); // Call library to sink our callback
@@ -695,7 +726,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnTVChannelScanStarted(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnTVChannelScanStarted_ == value)
+                    _SetOnTVChannelScanStarted(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnTVChannelScanStarted_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -706,9 +738,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnTVChannelSelected_ is null.
-                if (OnTVChannelSelected_ == null)
+                OnTVChannelSelected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnTVChannelSelected_ == value)
                 {
-                    OnTVChannelSelected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnTVChannelSelectedCb == null)
                         m_OnTVChannelSelectedCb = OnTVChannelSelectedCb; // Create callback
                     _SetOnTVChannelSelected(m_VideoGrabber, m_OnTVChannelSelectedCb); // Call library to sink our callback
@@ -716,7 +748,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnTVChannelSelected(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnTVChannelSelected_ == value)
+                    _SetOnTVChannelSelected(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnTVChannelSelected_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -727,9 +760,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnVideoCompressionSettings_ is null.
-                if (OnVideoCompressionSettings_ == null)
+                OnVideoCompressionSettings_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnVideoCompressionSettings_ == value)
                 {
-                    OnVideoCompressionSettings_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnVideoCompressionSettingsCb == null)
                         m_OnVideoCompressionSettingsCb = OnVideoCompressionSettingsCb; // Create callback
                     _SetOnVideoCompressionSettings(m_VideoGrabber, m_OnVideoCompressionSettingsCb); // Call library to sink our callback
@@ -737,7 +770,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnVideoCompressionSettings(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnVideoCompressionSettings_ == value)
+                    _SetOnVideoCompressionSettings(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnVideoCompressionSettings_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -748,9 +782,9 @@ namespace VidGrabNoForm
             add
             {
                 // Same pattern; the sink is set only while OnVideoDeviceSelected_ is null.
-                if (OnVideoDeviceSelected_ == null)
+                OnVideoDeviceSelected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnVideoDeviceSelected_ == value)
                 {
-                    OnVideoDeviceSelected_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnVideoDeviceSelectedCb == null)
                         m_OnVideoDeviceSelectedCb = OnVideoDeviceSelectedCb; // Create callback
                     _SetOnVideoDeviceSelected(m_VideoGrabber, m_OnVideoDeviceSelectedCb); // Call library to sink our callback
@@ -758,7 +792,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnVideoDeviceSelected(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnVideoDeviceSelected_ == value)
+                    _SetOnVideoDeviceSelected(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnVideoDeviceSelected_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
@@ -770,9 +805,9 @@ namespace VidGrabNoForm
             {
                 // Same pattern; the sink is set only while OnVideoFromBitmapsNextFrameNeeded_ is
                 // null.
-                if (OnVideoFromBitmapsNextFrameNeeded_ == null)
+                OnVideoFromBitmapsNextFrameNeeded_ += value; // Add request to the internal event who actually dispatch it throu correct thread
+                if (OnVideoFromBitmapsNextFrameNeeded_ == value)
                 {
-                    OnVideoFromBitmapsNextFrameNeeded_ += value; // Add request to the internal event who actually dispatch it throu correct thread
                     if (m_OnVideoFromBitmapsNextFrameNeededCb == null)
                         m_OnVideoFromBitmapsNextFrameNeededCb = OnVideoFromBitmapsNextFrameNeededCb; // Create callback
                     _SetOnVideoFromBitmapsNextFrameNeeded(m_VideoGrabber, m_OnVideoFromBitmapsNextFrameNeededCb); // Call library to sink our callback
@@ -780,7 +815,8 @@ namespace VidGrabNoForm
             }
             remove
             {
-                _SetOnVideoFromBitmapsNextFrameNeeded(m_VideoGrabber, null); // Call library to remove sinking of our callback
+                if (OnVideoFromBitmapsNextFrameNeeded_ == value)
+                    _SetOnVideoFromBitmapsNextFrameNeeded(m_VideoGrabber, null); // Call library to remove sinking of our callback
                 OnVideoFromBitmapsNextFrameNeeded_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }

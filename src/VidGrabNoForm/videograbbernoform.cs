@@ -39,12 +39,22 @@ namespace VidGrabNoForm
             : base(VgThreaded)
         {
             // A Normal handle roots this object so the garbage collector cannot reclaim it while
-            // native code still holds the pointer passed as callback sender.
+            // native code still holds the pointer passed as callback sender; Dispose frees it.
             m_gch = GCHandle.Alloc(this, GCHandleType.Normal);
             GC.KeepAlive(m_gch);
             // Native callbacks receive this handle value as their sender and can turn it back into
             // this object through GCHandle.FromIntPtr.
             SetCallbackSender((IntPtr)m_gch);
+        }
+        public override void Dispose()
+        {
+            // Once the native grabber is destroyed nothing holds the sender, so the handle is
+            // freed and the object is left to the collector.
+            base.Dispose();
+            if (m_gch.IsAllocated)
+            {
+                m_gch.Free();
+            }
         }
         ~VideoGrabberObj()
         {

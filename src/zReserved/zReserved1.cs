@@ -89,6 +89,7 @@ new DLLInfo("TVideoGrabber_9.2.1.6.141026_x86.dll","30e184e8cf0da4892f5701d0f2ca
                 try
                 {
                     m_LasDLLInfoHandle = LoadLibrary(DLLPath);
+                    if (m_LasDLLInfoHandle == IntPtr.Zero) Result = 4;
                 }
                 catch
                 {

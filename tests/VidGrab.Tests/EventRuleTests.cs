@@ -73,5 +73,36 @@ namespace VidGrab.Tests
                 Assert.Equal(1, progress);
             }
         }
+
+        [Fact]
+        public void EveryHandlerIsCalledUntilTheLastOneGoes()
+        {
+            using (VideoGrabberObj grabber = new VideoGrabberObj(false))
+            {
+                int lostFirst = 0, lostSecond = 0, logFirst = 0, logSecond = 0;
+                System.EventHandler onLostFirst = (sender, e) => lostFirst++, onLostSecond = (sender, e) => lostSecond++;
+                OnLogEventHandler onLogFirst = (sender, e) => logFirst++, onLogSecond = (sender, e) => logSecond++;
+                grabber.OnDeviceLost += onLostFirst;
+                grabber.OnDeviceLost += onLostSecond;
+                grabber.OnLog += onLogFirst;
+                grabber.OnLog += onLogSecond;
+                Assert.True(Device.RaiseOnDeviceLost());
+                Assert.True(Device.RaiseOnLog("info", "both"));
+                Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { lostFirst, lostSecond, logFirst, logSecond });
+
+                // Removing a handler that was never added, then one of two, leaves the other one.
+                grabber.OnDeviceLost -= (sender, e) => { };
+                grabber.OnLog -= (sender, e) => { };
+                grabber.OnDeviceLost -= onLostFirst;
+                grabber.OnLog -= onLogFirst;
+                Assert.True(Device.RaiseOnDeviceLost());
+                Assert.True(Device.RaiseOnLog("info", "second"));
+                Assert.Equal(new[] { 1, 2, 1, 2 }, new[] { lostFirst, lostSecond, logFirst, logSecond });
+
+                grabber.OnDeviceLost -= onLostSecond;
+                grabber.OnLog -= onLogSecond;
+                Assert.False(Device.StubHasCallback("OnDeviceLost") || Device.StubHasCallback("OnLog"));
+            }
+        }
     }
 }

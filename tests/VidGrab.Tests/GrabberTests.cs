@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using VidGrabNoForm;
@@ -39,6 +41,24 @@ namespace VidGrab.Tests
             Assert.True(Device.StubHasCallback("OnAuthenticationNeeded"));
             grabber.Dispose();
             Assert.Equal(before, Device.StubGrabberCount());
+        }
+
+        [Fact]
+        public void DisposedGrabberIsLeftToTheCollector()
+        {
+            WeakReference grabber = CreateAndDispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+            Assert.False(grabber.IsAlive);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static WeakReference CreateAndDispose()
+        {
+            VideoGrabberObj grabber = new VideoGrabberObj(false);
+            grabber.Dispose();
+            return new WeakReference(grabber);
         }
     }
 }
