@@ -23,7 +23,7 @@ namespace zReserved
         [DllImport("kernel32.dll", EntryPoint = "LoadLibrary", CharSet = CharSet.Auto)]
         internal static extern IntPtr LoadLibrary(string lpFileName);
 
-        static IntPtr m_LasDLLInfoHandle = IntPtr.Zero;
+        static IntPtr m_LastDLLHandle = IntPtr.Zero;
         static String REGKEYID = @"SOFTWARE\Calvalor\";
         static String VERSIONID = @"\9.2.1.6.141026\";
         static DLLInfo[] DLLInfos = new DLLInfo[] {
@@ -33,7 +33,7 @@ new DLLInfo("TVideoGrabber_9.2.1.6.141026_x86.dll","30e184e8cf0da4892f5701d0f2ca
 
         public IntPtr GetLastH
         {
-            get { return m_LasDLLInfoHandle; }
+            get { return m_LastDLLHandle; }
         }
 
         static string GetHashAsString(byte[] b)
@@ -88,8 +88,8 @@ new DLLInfo("TVideoGrabber_9.2.1.6.141026_x86.dll","30e184e8cf0da4892f5701d0f2ca
             {
                 try
                 {
-                    m_LasDLLInfoHandle = LoadLibrary(DLLPath);
-                    if (m_LasDLLInfoHandle == IntPtr.Zero) Result = 4;
+                    m_LastDLLHandle = LoadLibrary(DLLPath);
+                    if (m_LastDLLHandle == IntPtr.Zero) Result = 4;
                 }
                 catch
                 {
@@ -99,7 +99,7 @@ new DLLInfo("TVideoGrabber_9.2.1.6.141026_x86.dll","30e184e8cf0da4892f5701d0f2ca
             return Result;
         }
 
-        static int ExporDLLInfo(string dirName, DLLInfo Info)
+        static int ExportDLL(string dirName, DLLInfo Info)
         {
             int Result = 0;
           
@@ -194,14 +194,14 @@ new DLLInfo("TVideoGrabber_9.2.1.6.141026_x86.dll","30e184e8cf0da4892f5701d0f2ca
             return Result;
         }
 
-        static bool ExporDLLInfoSet(string TempDirName)
+        static bool ExportDLLSet(string TempDirName)
         {
             bool Result = true;
             foreach (DLLInfo Info in DLLInfos)
             {
                 if (CanLoadDLL(Info))
                 {
-                    if (ExporDLLInfo(TempDirName, Info) != 0)
+                    if (ExportDLL(TempDirName, Info) != 0)
                     {
                         Result = false;
                         break;
@@ -221,11 +221,11 @@ new DLLInfo("TVideoGrabber_9.2.1.6.141026_x86.dll","30e184e8cf0da4892f5701d0f2ca
                     {
                         string DLLPath = Path.Combine(System.IO.Directory.GetCurrentDirectory(), Info.DLLName);
                         if (File.Exists(DLLPath))
-                            m_LasDLLInfoHandle = LoadLibrary(DLLPath);
+                            m_LastDLLHandle = LoadLibrary(DLLPath);
                         else
                         {
                             DLLPath = Path.Combine(System.IO.Path.GetTempPath(), Info.DLLName);
-                            if (File.Exists(DLLPath)) m_LasDLLInfoHandle = LoadLibrary(DLLPath);
+                            if (File.Exists(DLLPath)) m_LastDLLHandle = LoadLibrary(DLLPath);
                         }
                     }
                 }
@@ -241,7 +241,7 @@ new DLLInfo("TVideoGrabber_9.2.1.6.141026_x86.dll","30e184e8cf0da4892f5701d0f2ca
                     Result = CreateTempDirName(out tsExtract,out TempDirName);
                     if (Result)
                     {
-                        Result = ExporDLLInfoSet(TempDirName);
+                        Result = ExportDLLSet(TempDirName);
                         if (Result)
                         {
                             RegistryKey RK = Registry.CurrentUser.CreateSubKey(GetKeyName());
