@@ -6,7 +6,7 @@ namespace VidGrabNoForm
 {
     public partial class VideoGrabberBase : DependencyObject, IDisposable
     {
-        #region Events 1
+        #region Events
 
         // OnLastCommandCompleted
         public event EventHandler OnLastCommandCompleted
@@ -820,12 +820,12 @@ namespace VidGrabNoForm
                 OnVideoFromBitmapsNextFrameNeeded_ -= value; // Remove the event from the internal event who actually dispatch it throu correct thread
             }
         }
-        #endregion Events 1
+        #endregion Events
 
-        #region Events 2
+        #region Callbacks
 
 
-        // OnAudioDeviceSelectedCallback
+        // OnAudioDeviceSelectedCb
         private void OnAudioDeviceSelectedCb(IntPtr Object, IntPtr Sender)
         {
             // Called from native code, possibly on a native thread. With no subscriber it returns
@@ -2412,6 +2412,6 @@ namespace VidGrabNoForm
             }
         }
 
-        #endregion Events 2
+        #endregion Callbacks
     }
 }
